@@ -1,0 +1,7 @@
+using System.Drawing.Printing;
+using System.Windows.Forms;
+
+public static class Functions
+{
+
+}

@@ -1,0 +1,7 @@
+namespace PelroTro.FenteNor
+{
+    public interface IPunktealsTextdateiSchreiber
+    {
+        void DoIt();
+    }
+}

@@ -1,0 +1,13 @@
+using System.Runtime.CompilerServices;
+
+[CompilerGlobalScope]
+public static class Functions
+{
+	/// <summary>
+	/// An explicit static constructor, even an empty one, stops the type being marked
+	/// beforefieldinit.
+	/// </summary>
+	static Functions()
+	{
+	}
+}
