@@ -1,13 +1,6 @@
 using System;
-using QM5_Logbuch;
 
-using WGO;
-using WGO.WVAO;
-
-using CanStorGeneralLibrary;
-using QM5_Templates;
-
-public static class Functions
+public static partial class Functions
 {
 }
 

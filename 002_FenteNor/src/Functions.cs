@@ -1,7 +1,7 @@
 using System.Drawing.Printing;
 using System.Windows.Forms;
 
-public static class Functions
+public static partial class Functions
 {
 
 }

@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 
 [CompilerGlobalScope]
-public static class Functions
+public static partial class Functions
 {
 	/// <summary>
 	/// An explicit static constructor, even an empty one, stops the type being marked

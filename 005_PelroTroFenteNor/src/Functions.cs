@@ -3,6 +3,6 @@ using PelroTro.FenteNor;
 /// <summary>
 /// Static class with no members; the using directive brings the FenteNor types into scope.
 /// </summary>
-public static class Functions
+public static partial class Functions
 {
 }

@@ -1,6 +1,6 @@
 /// <summary>
 /// Functions is an empty static class.
 /// </summary>
-public static class Functions
+public static partial class Functions
 {
 }

@@ -1,6 +1,6 @@
 /// <summary>
 /// Empty static class; it declares no members to call or extend.
 /// </summary>
-public static class Functions
+public static partial class Functions
 {
 }

@@ -8,6 +8,7 @@ namespace PelroTro
     [TestFixture]
     public sealed class FMClipperCompatTest : AssertionHelper {
         [Test]
+        [Platform(Include = "Win", Reason = "Only Windows has a drive C:.")]
         public void FMClipperCompatTest_IsDisk_True() {
             Expect(FMClipperCompat.IsDisk("C:"), Is.True);
         }

@@ -1,10 +1,4 @@
 using ViewModels;
-public static class Functions
+public static partial class Functions
 {
-     /// <summary>
-     /// Empty static constructor; the class has no fields to initialize.
-     /// </summary>
-     static Functions()
-    {
-    }
 }

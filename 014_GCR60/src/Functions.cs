@@ -1,7 +1,7 @@
 /// <summary>
 /// Fields are static but not const or readonly, so any code can reassign them.
 /// </summary>
-public static class Functions
+public static partial class Functions
     {
         /// <summary>
         /// Licence product numbers, held as digit strings.

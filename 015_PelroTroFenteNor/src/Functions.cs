@@ -4,7 +4,7 @@ using System.Xml.Xsl;
 /// <summary>
 /// Shared FilterIndex values for open/save dialog file-type choices.
 /// </summary>
-public static class Functions
+public static partial class Functions
 {
 
     /// <summary>

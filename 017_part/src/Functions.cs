@@ -1,4 +1,4 @@
-public static class Functions
+public static partial class Functions
 {
     /// <summary>
     /// WPF objects require a single-threaded apartment thread.

@@ -4,6 +4,7 @@ using System.Collections;
 using System.IO.Compression;
 
 using PelroTro.FenteNor;
+using SYBEVAN.NAS;
 
 /// <summary>
 /// Provides an enumerator to iterate through the nas.xml content stream (step by step through all nas.xml-files included 

@@ -19,11 +19,11 @@ public class StreamproviderTest_FiveXml_OneIsWriteProtected : AssertionHelper
 	{
 		// All five paths are the same file, so five streams are expected for one physical file
 		// that is opened five times in turn.
-		TestFileName_File1 = @"D:\Dokumentation\SYBEVAN NAS Basistool\UnitTests\SYBEVAN NAS Basis Libs\Test1.xml";
-		TestFileName_File2 = @"D:\Dokumentation\SYBEVAN NAS Basistool\UnitTests\SYBEVAN NAS Basis Libs\Test1.xml";
-		TestFileName_File3 = @"D:\Dokumentation\SYBEVAN NAS Basistool\UnitTests\SYBEVAN NAS Basis Libs\Test1.xml";
-		TestFileName_File4 = @"D:\Dokumentation\SYBEVAN NAS Basistool\UnitTests\SYBEVAN NAS Basis Libs\Test1.xml";
-		TestFileName_File5 = @"D:\Dokumentation\SYBEVAN NAS Basistool\UnitTests\SYBEVAN NAS Basis Libs\Test1.xml";
+		TestFileName_File1 = SYBEVAN.NAS.Test.StreamproviderTestData.Datei("Test1.xml");
+		TestFileName_File2 = SYBEVAN.NAS.Test.StreamproviderTestData.Datei("Test1.xml");
+		TestFileName_File3 = SYBEVAN.NAS.Test.StreamproviderTestData.Datei("Test1.xml");
+		TestFileName_File4 = SYBEVAN.NAS.Test.StreamproviderTestData.Datei("Test1.xml");
+		TestFileName_File5 = SYBEVAN.NAS.Test.StreamproviderTestData.Datei("Test1.xml");
 	}
 
 	[SetUp]

@@ -20,12 +20,12 @@ public class StreamproviderTest_FiveZipFilesWithOneXmlPlusOneXml
 	{
 		// This plain file comes first, so the first stream keeps its full path. The five zips
 		// follow in order.
-		TestFileName_OneFile = @"D:\Dokumentation\SYBEVAN NAS Basistool\UnitTests\SYBEVAN NAS Basis Libs\Test.xml";
-		TestFileName_ZipFile1 = @"D:\Dokumentation\SYBEVAN NAS Basistool\UnitTests\SYBEVAN NAS Basis Libs\Test1.zip";
-		TestFileName_ZipFile2 = @"D:\Dokumentation\SYBEVAN NAS Basistool\UnitTests\SYBEVAN NAS Basis Libs\Test2.zip";
-		TestFileName_ZipFile3 = @"D:\Dokumentation\SYBEVAN NAS Basistool\UnitTests\SYBEVAN NAS Basis Libs\Test3.zip";
-		TestFileName_ZipFile4 = @"D:\Dokumentation\SYBEVAN NAS Basistool\UnitTests\SYBEVAN NAS Basis Libs\Test4.zip";
-		TestFileName_ZipFile5 = @"D:\Dokumentation\SYBEVAN NAS Basistool\UnitTests\SYBEVAN NAS Basis Libs\Test5.zip";
+		TestFileName_OneFile = SYBEVAN.NAS.Test.StreamproviderTestData.Datei("Test.xml");
+		TestFileName_ZipFile1 = SYBEVAN.NAS.Test.StreamproviderTestData.Datei("Test1.zip");
+		TestFileName_ZipFile2 = SYBEVAN.NAS.Test.StreamproviderTestData.Datei("Test2.zip");
+		TestFileName_ZipFile3 = SYBEVAN.NAS.Test.StreamproviderTestData.Datei("Test3.zip");
+		TestFileName_ZipFile4 = SYBEVAN.NAS.Test.StreamproviderTestData.Datei("Test4.zip");
+		TestFileName_ZipFile5 = SYBEVAN.NAS.Test.StreamproviderTestData.Datei("Test5.zip");
 	}
 
 	[SetUp]

@@ -14,7 +14,7 @@ public class StreamproviderTest_FiveZippedXmlFiles
 		public StreamproviderTest_FiveZippedXmlFiles()
 		{
 			// A single archive that yields five streams, one for each xml entry inside it.
-			TestFileName_OneFile = @"D:\Dokumentation\SYBEVAN NAS Basistool\UnitTests\SYBEVAN NAS Basis Libs\Test1-5.zip";
+			TestFileName_OneFile = SYBEVAN.NAS.Test.StreamproviderTestData.Datei("Test1-5.zip");
 		}
 
 		[SetUp]

@@ -1,6 +1,6 @@
 using PelroTro.FenteNor;
 
-public static class Functions
+public static partial class Functions
 {
 }
 

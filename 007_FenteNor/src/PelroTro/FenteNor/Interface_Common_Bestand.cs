@@ -113,6 +113,9 @@ namespace PelroTro.FenteNor
         }
         IAA_Objekt GetValues(int nValue);
     }
+    public interface IAX_LagebezeichnungMitHausnummer : IAA_Objekt
+    {
+    }
     public interface IFeatureListe {
         void Add(IAA_Objekt i);
         int Count { get; }

@@ -14,6 +14,9 @@ namespace PelroTro.FenteNor {
         string KurzBezeichnung { get; set; }
         void Write_XML(System.Text.StringBuilder xml_out, string tabs);
     }
+    public interface IFM_NAS_StringAttribut : IFM_NAS_AttributBase
+    {
+    }
     public interface IFM_NAS_BooleanAttribut : IFM_NAS_AttributBase
     {
         bool Wert { get; set; }

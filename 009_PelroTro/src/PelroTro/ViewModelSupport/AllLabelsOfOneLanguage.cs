@@ -206,13 +206,25 @@ namespace PelroTro.ViewModelSupport
         }
 
         /// <summary>
-        /// These tests share static state and the file system; the deserialise test expects a file
-        /// that the serialise test wrote.
+        /// These tests share static state and the file system; the deserialise test writes the file
+        /// it reads first.
         /// </summary>
         [TestFixture]
         public sealed class AllLabelsOfOneLanguageTest : AssertionHelper
         {
+            /// <summary>
+            /// The fallback directory must exist; outside Windows its drive letter makes it a
+            /// relative path, which is taken below the test directory.
+            /// </summary>
+            [SetUp]
+            public void ErzeugeVerzeichnis()
+            {
+                AllLabelsOfOneLanguage.FilePath = Path.Combine(TestContext.CurrentContext.TestDirectory, AllLabelsOfOneLanguage.FilePath);
+                Directory.CreateDirectory(AllLabelsOfOneLanguage.FilePath);
+            }
+
             [Test]
+            [Platform(Include = "Win", Reason = "The fallback directory is the Windows path D:\\GCR4InstallQuelle\\Assemblies.")]
             public void AllLabelsOfOneLanguageTest_Init_True()
             {
                 Expect(AllLabelsOfOneLanguage.FilePath == @"D:\GCR4InstallQuelle\Assemblies", Is.True);
@@ -231,6 +243,7 @@ namespace PelroTro.ViewModelSupport
             [Test]
             public void AllLabelsOfOneLanguageTest_Deserialize_DEU()
             {
+                AllLabelsOfOneLanguageTest_Serialize_DEU();
                 AllLabelsOfOneLanguage.AllLabels.LanguageShort = "xxx";
                 AllLabelsOfOneLanguage.AllLabels.LanguageLong = "bla";
                 AllLabelsOfOneLanguage.AllLabels.Labels.Clear();

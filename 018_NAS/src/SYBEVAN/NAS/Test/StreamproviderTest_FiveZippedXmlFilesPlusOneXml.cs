@@ -19,8 +19,8 @@ namespace SYBEVAN.NAS.Test
 
     public StreamproviderTest_FiveZippedXmlFilesPlusOneXml()
     {
-      this.TestFileName_OneZipFile = "D:\\Dokumentation\\SYBEVAN NAS Basistool\\UnitTests\\SYBEVAN NAS Basis Libs\\Test1-5.zip";
-      this.TestFileName_OneFile = "D:\\Dokumentation\\SYBEVAN NAS Basistool\\UnitTests\\SYBEVAN NAS Basis Libs\\Test.xml";
+      this.TestFileName_OneZipFile = StreamproviderTestData.Datei("Test1-5.zip");
+      this.TestFileName_OneFile = StreamproviderTestData.Datei("Test.xml");
     }
 
     [SetUp]

@@ -17,7 +17,7 @@ namespace SYBEVAN.NAS.Test
 
     public StreamproviderTest_OneXmlFile()
     {
-      this.TestFileName_OneFile = "D:\\Dokumentation\\SYBEVAN NAS Basistool\\UnitTests\\SYBEVAN NAS Basis Libs\\Test.xml";
+      this.TestFileName_OneFile = StreamproviderTestData.Datei("Test.xml");
     }
 
     [SetUp]

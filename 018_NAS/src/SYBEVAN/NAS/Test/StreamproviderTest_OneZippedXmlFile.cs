@@ -18,7 +18,7 @@ namespace SYBEVAN.NAS.Test
 
     public StreamproviderTest_OneZippedXmlFile()
     {
-      this.TestFileName_OneFile = "D:\\Dokumentation\\SYBEVAN NAS Basistool\\UnitTests\\SYBEVAN NAS Basis Libs\\Test.zip";
+      this.TestFileName_OneFile = StreamproviderTestData.Datei("Test.zip");
     }
 
     [SetUp]

@@ -22,11 +22,11 @@ namespace SYBEVAN.NAS.Test
 
     public StreamproviderTest_ZipFileWithFiveGZippedXmlPlusOneXml()
     {
-      this.TestFileName_OneFile = "D:\\Dokumentation\\SYBEVAN NAS Basistool\\UnitTests\\SYBEVAN NAS Basis Libs\\Test.xml";
-      this.TestFileName_ZipFile1 = "D:\\Dokumentation\\SYBEVAN NAS Basistool\\UnitTests\\SYBEVAN NAS Basis Libs\\Test1-5_gz.zip";
-      this.TestFileName_ZipFile2 = "D:\\Dokumentation\\SYBEVAN NAS Basistool\\UnitTests\\SYBEVAN NAS Basis Libs\\Test1-5_gz_Password.zip";
+      this.TestFileName_OneFile = StreamproviderTestData.Datei("Test.xml");
+      this.TestFileName_ZipFile1 = StreamproviderTestData.Datei("Test1-5_gz.zip");
+      this.TestFileName_ZipFile2 = StreamproviderTestData.Datei("Test1-5_gz_Password.zip");
       // Shared directory of the sample files; the individual paths above are built out in full.
-      this.Path = "D:\\Dokumentation\\SYBEVAN NAS Basistool\\UnitTests\\SYBEVAN NAS Basis Libs\\";
+      this.Path = StreamproviderTestData.Datei("");
     }
 
     [SetUp]
@@ -179,7 +179,7 @@ namespace SYBEVAN.NAS.Test
         string line = r.ReadLine();
         switch (stream.FileName)
         {
-          case "D:\\Dokumentation\\SYBEVAN NAS Basistool\\UnitTests\\SYBEVAN NAS Basis Libs\\Test.xml":
+          case string PlainFile when PlainFile == this.TestFileName_OneFile:
             Expect(line, Is.EqualTo("Dies ist ein Testfile"));
             break;
           // Entry names end in ".gz", so these cases never match and only the plain file's line

@@ -23,11 +23,11 @@ namespace SYBEVAN.NAS.Test
 
     public StreamproviderTest_ZipFileWithFiveZippedXmlPlusOneXml()
     {
-      this.TestFileName_OneFile = "D:\\Dokumentation\\SYBEVAN NAS Basistool\\UnitTests\\SYBEVAN NAS Basis Libs\\Test.xml";
-      this.TestFileName_ZipFile1 = "D:\\Dokumentation\\SYBEVAN NAS Basistool\\UnitTests\\SYBEVAN NAS Basis Libs\\Test1-5zip.zip";
+      this.TestFileName_OneFile = StreamproviderTestData.Datei("Test.xml");
+      this.TestFileName_ZipFile1 = StreamproviderTestData.Datei("Test1-5zip.zip");
       // The password-protected variant of the same five entries; it is only used when a test puts
       // it in place of the second path.
-      this.TestFileName_ZipFile2 = "D:\\Dokumentation\\SYBEVAN NAS Basistool\\UnitTests\\SYBEVAN NAS Basis Libs\\Test1-5_Password.zip";
+      this.TestFileName_ZipFile2 = StreamproviderTestData.Datei("Test1-5_Password.zip");
     }
 
     [SetUp]
@@ -180,7 +180,7 @@ namespace SYBEVAN.NAS.Test
         switch (stream.FileName)
         {
           // The plain file is matched by its full path because that is the name it reports.
-          case "D:\\Dokumentation\\SYBEVAN NAS Basistool\\UnitTests\\SYBEVAN NAS Basis Libs\\Test.xml":
+          case string PlainFile when PlainFile == this.TestFileName_OneFile:
             Expect(line, Is.EqualTo("Dies ist ein Testfile"));
             break;
           case "Test1.xml":
