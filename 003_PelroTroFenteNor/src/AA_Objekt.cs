@@ -188,7 +188,7 @@ namespace PelroTro.FenteNor
 		/// </summary>
 		public IFM_NAS_Relation inversZu_dientZurDarstellungVon_AP_PPO { get; set; }
 
-		IFM_NAS_Relation IAA_Objekt.istTeilVon
+		public IFM_NAS_Relation istTeilVon
 		{
 			get { return this._istTeilVon; }
 		}

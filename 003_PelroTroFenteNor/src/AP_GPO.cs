@@ -44,7 +44,7 @@ namespace PelroTro.FenteNor
         /// <summary>
         /// Leere Signatur-Art
         /// </summary>
-        public static String _LeereArt = "KeineSignaturArt";
+        public const String _LeereArt = "KeineSignaturArt";
         /// <summary>
         /// Leere Signatur-Art
         /// </summary>
@@ -52,8 +52,7 @@ namespace PelroTro.FenteNor
         {
             // Sentinel meaning no art was set. Initialize assigns it, and Write_XML omits art
             // while art equals it by value, so an art read as this exact text is not written
-            // either. _LeereArt is a mutable static: if it changes later, objects still holding
-            // the old value write that value.
+            // either.
             get { return _LeereArt; }
         }
         /// <summary>

@@ -14,7 +14,7 @@ namespace PelroTro.FenteNor
 	/// <summary>
 	/// Beschreibung für AP_PTO.
 	/// </summary>
-	public class AP_PTO : AP_TPO
+	public class AP_PTO : AP_TPO, IAP_PTO
 	{
 		public AP_PTO()
 			: this(true)

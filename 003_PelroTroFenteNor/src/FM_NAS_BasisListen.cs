@@ -37,4 +37,22 @@ namespace PelroTro.FenteNor
         }
         #endregion
     }
+
+    /// <summary>
+    /// Liste der Attribute, geordnet nach KurzBezeichnung
+    /// </summary>
+    public class AttributListe : Dictionary<String, IFM_NAS_AttributBase>
+    {
+        /// <summary>
+        /// Keyed by KurzBezeichnung: an attribute whose KurzBezeichnung is already present
+        /// replaces the old one, and null is ignored.
+        /// </summary>
+        new public void Add(IFM_NAS_AttributBase Attribut)
+        {
+            if (!(Attribut == null))
+            {
+                base[Attribut.KurzBezeichnung] = Attribut;
+            }
+        }
+    }
 }

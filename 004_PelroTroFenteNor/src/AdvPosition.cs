@@ -1,11 +1,9 @@
 using System;
 using System.Text;
 using System.Xml;
-using PelroTro.FM_Funktionen;
 
 
 using NUnit.Framework;
-using PelroTro.FM_AA_TestBase;
 #pragma warning disable CS0108 // Member überdeckt vererbtes Member; fehlendes new Schlüsselwort
 
 namespace PelroTro.FenteNor

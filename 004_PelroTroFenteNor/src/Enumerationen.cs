@@ -1,4 +1,3 @@
-using PelroTro.FM_Funktionen;
 
 namespace PelroTro.FenteNor
 {
@@ -21,5 +20,5 @@ namespace PelroTro.FenteNor
     /// <summary>
     /// Art der Geomterie in den Segmenten einer gml_MultiCurve
     /// </summary>
-    public enum KindOfGeometry { gml_arc ,gml_circle ,gml_LineStringSegment ,none}
+    public enum KindOfGeometry { gml_arc ,gml_circle ,gml_LineStringSegment ,none, ARC = gml_arc, Circle = gml_circle, LineString = gml_LineStringSegment }
 }

@@ -1,7 +1,5 @@
 using System;
 using PelroTro.FenteNor;
-using PelroTro.FenteNor.Attributes;
-using PelroTro.FenteNor.Interfaces;
 using NUnit.Framework;
 
 #region FM_NAS_Linie
@@ -44,7 +42,7 @@ namespace PelroTro.FenteNor
 				double dreh = Math.Atan2(y, x);
 				var neuerDreh = new adv_drehwinkel();
 				neuerDreh.Winkel = dreh;
-				neuerDreh.WinkelEinheit = WinkelEinheit.Radiant;
+				neuerDreh.WinkelEinheit = WinkelEinheit.rad;
 				return neuerDreh;
 			}
 		}
@@ -64,7 +62,7 @@ namespace PelroTro.FenteNor
 
 				var neuerDreh = new adv_drehwinkel();
 				neuerDreh.Winkel = dreh;
-				neuerDreh.WinkelEinheit = WinkelEinheit.Radiant;
+				neuerDreh.WinkelEinheit = WinkelEinheit.rad;
 				return neuerDreh;
 			}
 		}

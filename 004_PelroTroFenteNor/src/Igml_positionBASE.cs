@@ -1,9 +1,7 @@
 using System.Text;
-using PelroTro.FM_Funktionen;
 
 
 using NUnit.Framework;
-using PelroTro.FM_AA_TestBase;
 
 namespace PelroTro.FenteNor
 {

@@ -1,7 +1,6 @@
 namespace PelroTro.FenteNor
 {
     using System;
-    using gml;
 
     using NUnit.Framework;
 

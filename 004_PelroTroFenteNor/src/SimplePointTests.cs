@@ -1,6 +1,5 @@
 namespace PelroTro.FenteNor
 {
-	using PelroTro.FenteNor_Interfaces;
 	using NUnit.Framework;
 	[TestFixture]
 	public class SimplePointTests

@@ -1,6 +1,5 @@
 namespace PelroTro.FenteNor
 {
-    using PelroTro.FM_FunktionenEx;
     using NUnit.Framework;
 
     /// <summary> Drehwinkel</summary>

@@ -6,8 +6,6 @@ using System.Text;
 using System.Xml.Serialization;
 using NUnit.Framework;
 
-using PelroTro.FM_NAS.FM_NAS_Interfaces;
-using PelroTro.FM_NAS.FM_NAS_Attributes;
 
 namespace PelroTro.FenteNor
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Xml;
-using PelroTro.PelroTroFM_FunktionenEx;
-using PelroTro.FenteNor.FM_FuFunktionenLing;
 using NUnit.Framework;
 
 namespace PelroTro.FenteNor

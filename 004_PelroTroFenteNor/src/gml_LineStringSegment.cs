@@ -1,10 +1,7 @@
 using NUnit.Framework;
 using PelroTro.FenteNor;
-using PelroTro.FenteNor_Attributes;
-using PelroTro.FenteNor_Interfaces;
 using System.Xml;
 using System.Text;
-using PelroTro.FM_Funktionen;
 
 namespace PelroTro.FenteNor
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using PelroTro.FenteNor;
-using PelroTro.FenteNor_Attributes;
 using System.Xml;
 using System.Text;
 

@@ -5,9 +5,6 @@ using System.Text;
 using NUnit.Framework;
 using System.Xml;
 using PelroTro;
-using PelroTro.FM_Funktionen;
-using PelroTro.FM_NAS.FenteNor_AA;
-using PelroTro.FM_NAS.FenteNor_Base;
 
 namespace PelroTro.FenteNor
 {

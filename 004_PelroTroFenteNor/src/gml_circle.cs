@@ -2,9 +2,8 @@ using System;
 using System.Text;
 using System.Xml;
 using NUnit.Framework;
+using static PelroTro.FenteNor.gml_;
 
-using PelroTro.FM_NAS.FM_NAS_Interfaces;
-using PelroTro.FM_NAS.FM_NAS_Attributes;
 
 namespace PelroTro.FenteNor
 {

@@ -4,7 +4,6 @@ namespace PelroTro.FenteNor
     using System.Text;
     using System.Xml;
 
-    using VALMEBEX;
 
     /// <summary>
     /// Holds at most one kind of geometry per position in practice, though each kind has its own

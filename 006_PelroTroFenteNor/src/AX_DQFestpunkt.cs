@@ -1,7 +1,5 @@
 using System.Xml;
-using PelroTro.FM_Funktionen;
 using PelroTro.FenteNor;
-using PelroTro.FM_Collections;
 
 namespace PelroTro.FenteNor
 {

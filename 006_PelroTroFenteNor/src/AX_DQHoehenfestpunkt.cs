@@ -1,5 +1,4 @@
 using System.Xml;
-using PelroTro.FM_Funktionen;
 
 namespace PelroTro.FenteNor
 {

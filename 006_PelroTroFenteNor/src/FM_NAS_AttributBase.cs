@@ -295,17 +295,25 @@ namespace PelroTro.FenteNor
                     }
                 }
                 else {
-                    // SecurityElement.Escape turns the characters < > & " ' into entities, so
-                    // "A&B" is written as "A&amp;B". The element name and sNameSpace are not
+                    // EscapeText turns the characters < > & into entities, so "A&B" is written as
+                    // "A&amp;B"; quotes stay as they are. The element name and sNameSpace are not
                     // escaped.
-                    xml_out.AppendLine(tabs + "<" + sNameSpace + xmlBezeichnung + ">" + SecurityElement.Escape(_Text) + "</" + sNameSpace + xmlBezeichnung + ">");
+                    xml_out.AppendLine(tabs + "<" + sNameSpace + xmlBezeichnung + ">" + EscapeText(_Text) + "</" + sNameSpace + xmlBezeichnung + ">");
                 }
             } else {
                 Console.WriteLine("PELROTRO.FENTENOR.FM_NAS_ATTRIBUTBASE.WRITE_XML !!! Sollte nie passieren !!!");
                 xml_out.AppendLine(tabs + "<" + decorator + ">");
-                xml_out.AppendLine(tabs + "\t<" + sNameSpace + xmlBezeichnung + ">" + SecurityElement.Escape(_Text) + "</" + sNameSpace + xmlBezeichnung + ">");
+                xml_out.AppendLine(tabs + "\t<" + sNameSpace + xmlBezeichnung + ">" + EscapeText(_Text) + "</" + sNameSpace + xmlBezeichnung + ">");
                 xml_out.AppendLine(tabs + "</" + decorator + ">");
             }
+        }
+
+        /// <summary>
+        /// Text als Elementinhalt: &amp;, &lt; und &gt; werden Entities, Anführungszeichen
+        /// bleiben.
+        /// </summary>
+        protected static string EscapeText(string Text) {
+            return Text == null ? null : Text.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
         }
 
         /// <summary>

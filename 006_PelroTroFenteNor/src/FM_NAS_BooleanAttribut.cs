@@ -2,8 +2,6 @@ using System;
 using System.Text;
 using System.Xml;
 using NUnit.Framework;
-using PelroTro.FenteNor.FM_NAS_Datenbasis;
-using PelroTro.FM_NAS_Basis;
 
 namespace PelroTro.FenteNor
 {

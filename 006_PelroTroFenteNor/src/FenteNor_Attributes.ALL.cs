@@ -1,4 +1,3 @@
-using PelroTro.FM_FunktionenEx;
 using System.Xml;
 
 namespace PelroTro.FenteNor

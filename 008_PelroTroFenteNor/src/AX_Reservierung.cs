@@ -16,7 +16,7 @@ namespace PelroTro.FenteNor
         public AX_Art_Reservierung art;
         public FM_NAS_StringAttribut nummer;
         public AX_Dienststelle_Schluessel vermessungsstelle;
-        public FM_NAS_DatumAttribut ablaufDerReservierung;
+        public FM_NAS_DateAttribut ablaufDerReservierung;
         public FM_NAS_StringAttribut antragsnummer;
         public FM_NAS_StringAttribut auftragsnummer;
         public FM_NAS_StringAttribut nummerierungsbezirk;
@@ -57,7 +57,7 @@ namespace PelroTro.FenteNor
                     this._AlleAttribute.Add(this.vermessungsstelle);
                     break;
                 case "ablaufDerReservierung":
-                    this.ablaufDerReservierung = new FM_NAS_DatumAttribut(xmlNN, "ADR");
+                    this.ablaufDerReservierung = new FM_NAS_DateAttribut(xmlNN, "ADR");
                     this._AlleAttribute.Add(this.ablaufDerReservierung);
                     break;
                 case "antragsnummer":

@@ -13,6 +13,10 @@ namespace PelroTro
         ExtendSecond = 8,
         ExtendBoth = 16,
         ExtendNone = 32,
+        /// <summary>
+        /// The intersection lies on both segments, so no segment needs extending.
+        /// </summary>
+        Strecken_Ueberschneiden = ExtendNone,
         Identical = 64,
         InversIdentical = 128
     }

@@ -1,14 +1,24 @@
 namespace PelroTro.FenteNor
 {
     /// <summary>
-    /// Fortführungsart has four kinds of change, used for each object's FortführungsArt.
+    /// Fortführungsart has four kinds of change, used for each object's FortführungsArt, and None
+    /// for an object that no order brought in. The reader (wfs:Insert, wfs:Replace, wfs:Delete,
+    /// wfs:Update) and the feature dictionary name them differently; those names are aliases.
     /// </summary>
     public enum Fortführungsart
         {
             Insert,
             Replace,
             Delete,
-            Update
+            Update,
+            None,
+            HinzufNeu = Insert,
+            insert = Insert,
+            AläÜberneNeu = Replace,
+            update = Replace,
+            Löschung = Delete,
+            delete = Delete,
+            Änderung = Update
         }
     /// <summary>
     /// IAA_Objekt is the common contract for every feature. The Write_XML overloads append to a

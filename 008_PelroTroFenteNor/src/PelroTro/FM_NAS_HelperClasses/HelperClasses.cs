@@ -119,7 +119,7 @@ namespace PelroTro.FM_NAS_HelperClasses
         }
         public string BuchungsBlattNummer
         {
-            get { return PelroTro.FM_NAS_HelperClasses.FMString.VM_NulEli(_BuchungsBlattNummer); }
+            get { return PelroTro.FMString.VM_NulEli(_BuchungsBlattNummer); }
             set { _BuchungsBlattNummer = value; }
         }
         public string GehoertZuNummer
@@ -144,7 +144,7 @@ namespace PelroTro.FM_NAS_HelperClasses
         }
         public string BuchungLfdNummer
         {
-            get { return PelroTro.FM_NAS_HelperClasses.FMString.VM_NulEli(_BuchungLfdNummer); }
+            get { return PelroTro.FMString.VM_NulEli(_BuchungLfdNummer); }
             set { _BuchungLfdNummer = value; }
         }
         public string Blattart

@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+using NUnit.Framework;
+using PelroTro.FenteNor;
+
+namespace CsvNachNasErh.Tests
+{
+    /// <summary>
+    /// The base layer that every NAS object reads and writes through.
+    /// </summary>
+    [TestFixture]
+    public sealed class NasBasisTests
+    {
+        [TearDown]
+        public void Down()
+        {
+            FM_NAS_AttributBase.Delegate_SchreibeMeldung = null;
+        }
+
+        [Test]
+        public void UnbekanntesElement_WirdGemeldetUndDieFolgendenWerdenGelesen()
+        {
+            var Meldungen = new List<string>();
+            FM_NAS_AttributBase.Delegate_SchreibeMeldung = Meldungen.Add;
+            string Xml = "<qualitaetsangaben><AX_DQPunktort>"
+                + "<unbekannt><genauigkeitsstufe>1000</genauigkeitsstufe></unbekannt>"
+                + "<genauigkeitsstufe>2100</genauigkeitsstufe>"
+                + "<vertrauenswuerdigkeit>1100</vertrauenswuerdigkeit>"
+                + "</AX_DQPunktort></qualitaetsangaben>";
+
+            var Qualitaet = new AX_DQPunktort(FM_AA_XmlBase.CreateReader(Xml), "QAG");
+
+            Assert.That(Qualitaet.GST, Is.EqualTo("2100"));
+            Assert.That(Qualitaet.VWL, Is.EqualTo("1100"));
+            Assert.That(Meldungen, Has.Exactly(1).Contains("unbekannt"));
+        }
+
+        [Test]
+        public void Schluesselliste_BeschreibtDenSchluessel()
+        {
+            Assert.That(new AX_Genauigkeitsstufe_Punktort("2100").Beschreibung, Is.EqualTo("Standardabweichung S kleiner gleich 3 cm"));
+            Assert.That(new AX_Genauigkeitsstufe_Punktort("4711").Beschreibung, Is.Empty);
+            Assert.That(new AX_Genauigkeitsstufe_Punktort().IsSchlüssel, Is.False);
+        }
+    }
+}
