@@ -34,7 +34,7 @@ namespace PelroTro.FenteNor
 
         public void Add(string Schlüssel, string Text)
         {
-            Add(Schlüssel, Text, Text);
+            Add(Schlüssel, Text, "");
         }
 
         public void Add(string Schlüssel, string Text, string Erläuterung)

@@ -1,12 +1,6 @@
 using System;
 using System.Text;
 using System.Xml;
-using PelroTro.FenteNor_Attributes;
-using PelroTro.FenteNor_Interfaces;
-using PelroTro.FM_NAS_Basis_gml;
-using PelroTro.FM_NAS_Basis_BasisFeatureObjekte;
-using PelroTro.FM_NAS_Basis_TatsaechlicheNutzung;
-using PelroTro.FM_NAS_Basis_Kataloge;
 //-------------------------------------------------------
 
 namespace PelroTro.FenteNor

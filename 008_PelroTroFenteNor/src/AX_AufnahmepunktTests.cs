@@ -5,7 +5,6 @@ namespace PelroTro.FenteNor
 	using System.Xml;
 	using System.IO;
 	using NUnit.Framework;
-	using PelroTro.FM_Funktionen;
 
 	[TestFixture]
 	public sealed class AX_AufnahmepunktTests : AssertionHelper

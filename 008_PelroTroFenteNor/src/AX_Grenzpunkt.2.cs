@@ -2,12 +2,7 @@ using System;
 using System.Text;
 using System.Xml;
 using System.Xml.Schema;
-using FM_NAS_Interfaces.Basisklassen;
 using FM_NAS_Interfaces;
-using FM_NAS_Interfaces.NAS_Kataloge;
-using FM_NAS_Interfaces.NAS_Typen;
-using FM_NAS_Interfaces.NAS_SchlüsselWerte;
-using PelroTro_FunktionenEx;
 
 namespace PelroTro.FenteNor
 {

@@ -3,7 +3,6 @@ namespace PelroTro.FenteNor {
 	using System.Collections.Generic;
 	using System.IO;
     using System.Xml;
-    using PelroTro.FM_ALKIS;
     using NUnit.Framework;
     
     public sealed class AX_Grenzpunkt : AX_Punkte {
@@ -191,7 +190,7 @@ namespace PelroTro.FenteNor {
 			}
 			return PoTA;
 		}
-		public void SetPunktOrt(AX_Punktort Punktort) {
+		public override void SetPunktOrt(AX_Punktort Punktort) {
 			if (Punktort != null) {
 				base.SetPunktOrt(Punktort);
 				if (Punktort.GetType().Name == "AX_PunktortTA") {

@@ -1,6 +1,5 @@
 using System.Xml;
 
-using PelroTro.FM_FunktionenEx;
 using NUnit.Framework;
 
 namespace PelroTro.FenteNor

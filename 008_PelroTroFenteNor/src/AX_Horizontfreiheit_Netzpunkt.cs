@@ -1,9 +1,4 @@
-using PelroTro.FM_NHB.NAS_Attributes;
-using PelroTro.FM_NHB.NAS_Basis.BasisFeatureObjekte;
-using PelroTro.FM_NHB.NAS_Basis.TatsaechlicheNutzung;
-using PelroTro.FM_NHB.NAS_Basis.Kataloge;
 using System.Xml;
-using PelroTro.FM_NAS.gml;
 
 namespace PelroTro.FenteNor
 {

@@ -1,4 +1,3 @@
-using PelroTro.FM_FunktionenEx;
 using System.Text;
 using System.Xml;
 using NUnit.Framework;

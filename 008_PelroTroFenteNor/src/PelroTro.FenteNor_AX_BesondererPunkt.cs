@@ -79,7 +79,7 @@ namespace PelroTro.FenteNor
 			return this.PoAG;
 		}
 
-		public void SetPunktOrt(AX_Punktort Punktort)
+		public override void SetPunktOrt(AX_Punktort Punktort)
 		{
 			if (Punktort != null)
 			{
