@@ -64,6 +64,11 @@ namespace PelroTro.FenteNor
 		{
 		}
 
+		/// <summary>
+		/// Position among the polygons of one intersection, so they can be keyed "X_0", "X_1".
+		/// </summary>
+		public int Index { get; set; }
+
 		public SimplePolygon(List<IntPoint> path)
 		{
 			foreach (IntPoint ScaledPoint in path)

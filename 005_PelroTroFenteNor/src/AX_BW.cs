@@ -1,8 +1,5 @@
 namespace PelroTro.FenteNor
 {
-	using FM_NAS_Basis_BasisFeatureObjekte;
-	using FM_ALKIS_Funktionen;
-	using FM_NAS_Basis_gml;
 	using System.Xml;
 	using System.Text;
 	

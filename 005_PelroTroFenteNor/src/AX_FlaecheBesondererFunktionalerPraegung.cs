@@ -1,7 +1,6 @@
 using System;
 using System.Xml;
 
-using PelroTro.ALKIS;
 
 namespace PelroTro.FenteNor
 {

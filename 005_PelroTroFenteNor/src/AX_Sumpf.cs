@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Xml;
 
-using PelroTro.ALKIS;
 
 namespace PelroTro.FenteNor
 {

@@ -56,7 +56,7 @@ namespace PelroTro.FenteNor
     /// <summary>
     /// DLU
     /// </summary>
-    public FM_NAS_DateAttribut datumDerLetztenUeberpruefung = null;
+    public FM_NAS_DatumAttribut datumDerLetztenUeberpruefung = null;
   
     /// <summary>
     /// DAQ
@@ -89,7 +89,7 @@ namespace PelroTro.FenteNor
       {
         // The date attribute is also added to _AlleAttribute, while qualitaetsangaben is not, so
         // only the date appears in the generic attribute list.
-        this.datumDerLetztenUeberpruefung = new FM_NAS_DateAttribut(xmlNN,"DLU");
+        this.datumDerLetztenUeberpruefung = new FM_NAS_DatumAttribut(xmlNN,"DLU");
         this._AlleAttribute.Add(this.datumDerLetztenUeberpruefung);
       }
       else if (s == "qualitaetsangaben") 
@@ -115,7 +115,7 @@ namespace PelroTro.FenteNor
       switch(xmlR.LocalName) 
       {
         case "datumDerLetztenUeberpruefung": 
-          this.datumDerLetztenUeberpruefung = new FM_NAS_DateAttribut(xmlR,"DLU");
+          this.datumDerLetztenUeberpruefung = new FM_NAS_DatumAttribut(xmlR,"DLU");
           this._AlleAttribute.Add(this.datumDerLetztenUeberpruefung);
           break;
         case "qualitaetsangaben": 

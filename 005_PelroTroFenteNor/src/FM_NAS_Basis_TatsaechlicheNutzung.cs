@@ -1,12 +1,6 @@
 using System;
 using System.Text;
-using PelroTro.CommonPoint;
 
-using SN = PelroTro.ALKIS.Symbolnummern;
-using PelroTro.ALKIS.PPO;
-using PelroTro.ALKIS.PTO;
-using PelroTro.ALKIS.LTO;
-using PelroTro.ALKIS.DLM;
 namespace PelroTro.FenteNor
 {
     //****************************************************************************************************************

@@ -184,9 +184,10 @@ namespace PelroTro.FenteNor
         /// <param name="tabs">Einzurückender Text</param>
         public override void Write_XML(StringBuilder xml_out, string tabs)
         {
-            // The plain element name gets no namespace prefix; any other name, such as a
-            // description created with "description", is written with the gco prefix.
-            if (xmlBezeichnung == "AX_Datenerhebung_Punktort")
+            // The code list elements (AX_Datenerhebung_Punktort, AX_Datenerhebung) get no
+            // namespace prefix; any other name, such as a description created with
+            // "description", is written with the gco prefix.
+            if (xmlBezeichnung.StartsWith("AX_Datenerhebung"))
                 xml_out.AppendLine(tabs + "<" + xmlBezeichnung + ">" + Text + "</" + xmlBezeichnung + ">");
             else
                 xml_out.AppendLine(tabs + "<gco:" + xmlBezeichnung + ">" + Text + "</gco:" + xmlBezeichnung + ">");

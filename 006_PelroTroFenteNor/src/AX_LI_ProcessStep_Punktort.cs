@@ -19,11 +19,11 @@ namespace PelroTro.FenteNor
         public FM_NAS_StringAttribut description { get; set; }
 
         /// <summary>
-        /// gco:DateTime, und processor/CI_ResponsibleParty: organisationName und role mit den
-        /// Attributen des CI_RoleCode
+        /// gco:DateTime, und processor/CI_ResponsibleParty: organisationName (die ausführende
+        /// Stelle) und role mit den Attributen des CI_RoleCode
         /// </summary>
         private FM_NAS_StringAttribut dateTime;
-        private string organisationName;
+        public string organisationName { get; set; }
         private string role;
         private string roleCodeList;
         private string roleCodeListValue;

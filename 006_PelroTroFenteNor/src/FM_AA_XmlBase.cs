@@ -127,9 +127,10 @@ namespace PelroTro.FenteNor
 
         /// <summary>
         /// Geht in das Element, auf dem der Reader steht (sonst liest er bis zum nächsten), liest
-        /// seine Attribute mit <see cref="ReadAttributes"/>, gibt jedes seiner Kindelemente an <see cref="AnalyseXML(XmlReader)"/> und bleibt auf seinem
-        /// Ende-Tag stehen (bei einem leeren Element auf dem Element selbst). Ein Kindelement, das
-        /// AnalyseXML nicht gelesen hat, wird übersprungen.
+        /// seine Attribute mit <see cref="ReadAttributes"/> und gibt jedes seiner Kindelemente an
+        /// <see cref="AnalyseXML(XmlReader)"/>, über einen Reader nur für dieses Kindelement: was
+        /// AnalyseXML davon nicht liest, wird übersprungen. Der Reader bleibt auf dem Ende-Tag
+        /// des Elements stehen (bei einem leeren Element auf dem Element selbst).
         /// </summary>
         public virtual void ReadXmlNodes(string TagName, XmlReader xmlR)
         {
@@ -147,43 +148,13 @@ namespace PelroTro.FenteNor
             {
                 if (xmlR.NodeType == XmlNodeType.Element && xmlR.Depth == Tiefe + 1)
                 {
-                    Stelle Vorher = new Stelle(xmlR);
-                    AnalyseXML(xmlR);
-                    if (Vorher.Gleich(xmlR))
-                        xmlR.Skip();
+                    using (XmlReader Kind = xmlR.ReadSubtree())
+                    {
+                        Kind.Read();
+                        AnalyseXML(Kind);
+                    }
                 }
-                else
-                {
-                    xmlR.Read();
-                }
-            }
-        }
-
-        /// <summary>
-        /// Wo ein Reader steht, um zu erkennen, ob AnalyseXML ihn bewegt hat.
-        /// </summary>
-        private struct Stelle
-        {
-            private readonly XmlNodeType Art;
-            private readonly int Tiefe;
-            private readonly string Name;
-            private readonly int Zeile;
-            private readonly int Spalte;
-
-            public Stelle(XmlReader xmlR)
-            {
-                Art = xmlR.NodeType;
-                Tiefe = xmlR.Depth;
-                Name = xmlR.LocalName;
-                IXmlLineInfo Info = xmlR as IXmlLineInfo;
-                bool MitZeile = Info != null && Info.HasLineInfo();
-                Zeile = MitZeile ? Info.LineNumber : -1;
-                Spalte = MitZeile ? Info.LinePosition : -1;
-            }
-
-            public bool Gleich(XmlReader xmlR)
-            {
-                return new Stelle(xmlR).Equals(this);
+                xmlR.Read();
             }
         }
 

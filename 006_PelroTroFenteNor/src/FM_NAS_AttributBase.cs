@@ -264,6 +264,14 @@ namespace PelroTro.FenteNor
         public virtual string KurzBezeichnung { get; set; }
 
         /// <summary>
+        /// Die Einrückung als Anzahl Tabulatoren; geschrieben wird über
+        /// <see cref="Write_XML(StringBuilder,string)"/>, das die Unterklassen überschreiben.
+        /// </summary>
+        public override void Write_XML(StringBuilder xml_out, int tabs) {
+            Write_XML(xml_out, new string('\t', tabs));
+        }
+
+        /// <summary>
         /// Make Xml out of the node. Kind of rewrite the input xml.
         /// </summary>
         /// <remarks>Ruft <see cref="Write_XML(StringBuilder,string,string)"/> ohne Namespace auf.

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Collections;
 
-using PelroTro.FenteNor_TatsaechlicheNutzung;
-using PelroTro.FenteNorFeatureObjekte;
 
 namespace PelroTro.FenteNor {
 	/// <summary>

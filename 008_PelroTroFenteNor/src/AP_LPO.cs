@@ -1,6 +1,5 @@
 #region using
 
-using PelroTroFM_FunktionenEx;
 using System.Collections.Generic;
 using System.Text;
 

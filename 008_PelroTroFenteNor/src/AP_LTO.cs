@@ -1,9 +1,6 @@
 using System;
 using System.Xml;
-using PelroTro.FM_NAS_Basis_Geometrie;
 using PelroTro.FenteNor;
-using PelroTro.FenteNorObjekte;
-using PelroTro.FenteNor_Interfaces;
 namespace PelroTro.FenteNor
 {
     /// <summary>

@@ -1,10 +1,5 @@
 using System;
 using System.Xml;
-using PelroTro.FM_FunktionenEx;
-using PelroTro.FenteNor_Attributes;
-using PelroTro.FM_NAS_Basis_gml;
-using PelroTro.FM_NAS_Basis_Kataloge;
-using PelroTro.FenteNor_Interfaces;
 
 namespace PelroTro.FenteNor
 {

@@ -1,6 +1,5 @@
 using System.Xml;
 
-using FM_NAS;
 
 namespace PelroTro.FenteNor { 
 	/// <summary>

@@ -1,6 +1,3 @@
-using PelroTro.FenteNor_Attributes;
-using PelroTro.FenteNor_Interfaces;
-using PelroTro.FM_NAS_Basis_Kataloge;
 
 namespace PelroTro.FenteNor
 {

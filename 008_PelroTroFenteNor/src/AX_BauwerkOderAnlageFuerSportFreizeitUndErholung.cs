@@ -5,11 +5,7 @@ using System.Xml;
 using System.Xml.Schema;
 
 using FM_NAS_Interfaces;
-using FM_NAS_Interfaces.NAS_Kataloge;
-using FM_NAS_Interfaces.NAS_SchlüsselWerte;
-using FM_NAS_Interfaces.NAS_Typen;
 
-using PelroTro_FunktionenEx;
 
 namespace PelroTro.FenteNor
 {

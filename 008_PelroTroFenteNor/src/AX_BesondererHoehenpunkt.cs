@@ -1,7 +1,5 @@
 using System;
 
-using FM_NAS;
-using FM_ALKIS;
 
 using System.Xml;
 

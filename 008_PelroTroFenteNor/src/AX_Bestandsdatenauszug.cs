@@ -3354,7 +3354,7 @@ namespace PelroTro.FenteNor
                                     // Each polygon is keyed by land-use id plus polygon index, for
                                     // example "X_0" and "X_1". Two polygons with the same Index
                                     // throw inside this try.
-                                    Fst.NutzungsartFlächen.Add(TN.id + "_" + poly.Index.ToString(), poly);
+                                    Fst.NutzungsartFlächen.Add(TN.id + "_" + poly.Index.ToString(), poly.Area);
                                 } // end foreach
                                 TN.möglichesFlurstück.Add(Fst.id, null);
                                 Liste.Add(TN);

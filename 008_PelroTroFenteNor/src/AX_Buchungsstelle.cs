@@ -22,7 +22,7 @@ namespace PelroTro.FenteNor
         public FM_NAS_StringAttribut beschreibungDesSondereigentums;
         public FM_NAS_StringAttribut buchungstext;
         public FM_NAS_StringAttribut beschreibungDesUmfangsDerBuchung;
-        public FM_NAS_DateAttribut zeitpunktDerEintragung;
+        public FM_NAS_DatumAttribut zeitpunktDerEintragung;
         public IFM_NAS_Relation istBestandteilVon;
         public IFM_NAS_Relation verweistAuf;
         public IFM_NAS_Relation beziehtSichAuf;
@@ -89,7 +89,7 @@ namespace PelroTro.FenteNor
                 _AlleAttribute.Add(beschreibungDesUmfangsDerBuchung);
                 break;
             case "zeitpunktDerEintragung":
-                zeitpunktDerEintragung = new FM_NAS_DateAttribut(xmlR, "ZDE");
+                zeitpunktDerEintragung = new FM_NAS_DatumAttribut(xmlR, "ZDE");
                 _AlleAttribute.Add(zeitpunktDerEintragung);
                 break;
             case "istBestandteilVon":

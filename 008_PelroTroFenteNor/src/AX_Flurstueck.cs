@@ -9,14 +9,7 @@ using System.Collections.Generic;
 
 using NUnit.Framework;
 
-using PelroTro.FM_ArcFunktionen;
-using PelroTro.FM_FunktionenEx;
 
-using PelroTro.FM_NAS;
-using PelroTro.FenteNor.FM_NAS_GeometrieObjekte;
-using PelroTro.FM_LPO;
-using PelroTro.FM_PTO;
-using PelroTro.FM_PPO;
 
 #endregion
 
@@ -396,7 +389,7 @@ namespace PelroTro.FenteNor{
 				#region private
 				[SetUp]
 				public void Init(){
-					FM_NAS.NortaZa.XanaDu = false;
+					NortaZa.XanaDu = false;
 				}
 				public void InitNode(){
 					Zeile1_Input = "<AX_Flurstueck xmlns:xlink=\"http://www.xlink\" xmlns:gmd=\"http://www.gmd\" xmlns:gml=\"http://www.gml\" xmlns:gco=\"http://www.gml\" gml:id=\"DEBBAL680003HZG6\">\r\n";

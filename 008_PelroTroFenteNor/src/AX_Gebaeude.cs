@@ -2,14 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Xml;
-using PelroTro.FM_NAS_Basis_gml;
-using PelroTro.FM_NAS_Basis_Attributart;
-using PelroTro.FM_NAS_Basis_BasisFeatureObjekte;
-using PelroTro.FM_NAS_Basis_Datentypen;
-using PelroTro.FM_NAS_Basis_TatsaechlicheNutzung;
-using PelroTro.FM_NAS_Basis_DLM250;
-using PelroTro.FM_NAS_Basis_Kataloge;
-using PelroTro.FM_NAS_Basis_Extensions;
 
 using NUnit.Framework;
 

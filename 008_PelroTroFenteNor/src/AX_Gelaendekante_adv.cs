@@ -4,14 +4,7 @@ using System;
 using System.Xml;
 using System.Text;
 
-using PelroTro.FM_ArcFunktionen;
-using PelroTro.FM_FunktionenEx;
 
-using PelroTro.FM_NAS;
-using PelroTro.FenteNor.FM_NAS_GeometrieObjekte;
-using PelroTro.FM_LPO;
-using PelroTro.FM_PPO;
-using PelroTro.FM_PTO;
 
 
 #endregion

@@ -1,7 +1,6 @@
 using System;
 using System.Xml;
 using System.Collections.Generic;
-using PelroTro.FM_Funktionen;
 using System.Text;
 
 namespace PelroTro.FenteNor

@@ -1,12 +1,7 @@
 using System;
 using System.Xml;
 using System.Text;
-using PelroTro.FM_NAS_Basis_BasisFeatureObjekte;
-using PelroTro.FM_NAS_Basis_NichtFlaechenhaftGeometrie;
 using PelroTro.FenteNor;
-using PelroTro.FenteNor_Interfaces;
-using PelroTro.FenteNorAttribute.AA_Kataloge;
-using PelroTro.FenteNorAttribute.AA_Kataloge.AA_SonstigeKataloge;
 namespace PelroTro.FenteNor
 {
     /// <summary>

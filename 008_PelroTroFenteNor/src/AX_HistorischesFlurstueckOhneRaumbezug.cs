@@ -1,11 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using PelroTro.FenteNor_Attributes;
-using PelroTro.FenteNor_Interfaces;
-using PelroTro.FM_NAS_Basis_Kataloge;
-using PelroTro.FM_NAS_Basis_gml;
-using PelroTro.FM_NAS_Basis_BasisFeatureObjekte;
 
 namespace PelroTro.FenteNor
 {

@@ -1,11 +1,5 @@
 using System.Text;
 using System.Xml;
-using PelroTro.FenteNor_Interfaces;
-using PelroTro.FenteNor_Attributes;
-using PelroTro.FM_NAS_Basis_Kataloge;
-using PelroTro.FM_FunktionenEx;
-using PelroTro.FM_NAS_Basis_gml;
-using PelroTro.FM_NAS_Basis_Kataloge.FM_AA_ALKIS_XML_Writer;
 
 
 namespace PelroTro.FenteNor

@@ -1,6 +1,5 @@
 using System.Text;
 using System.Xml;
-using PelroTro.FM_FunktionenEx;
 
 namespace PelroTro.FenteNor
 {

@@ -1,6 +1,5 @@
 using System;
 
-using FM_NAS;
 
 using System.Xml;
 

@@ -1,6 +1,5 @@
 #region Using
 
-using PelroTroFM_FunktionenEx;
 using PelroTro.FenteNor;
 using System;
 using System.Linq;

@@ -19,7 +19,7 @@ namespace PelroTro.FenteNor
 		public FM_NAS_StringAttribut namensbestandteil;
 		public FM_NAS_StringAttribut akademischerGrad;
 		public FM_NAS_StringAttribut geburtsname;
-		public FM_NAS_DateAttribut geburtsdatum;
+		public FM_NAS_DatumAttribut geburtsdatum;
 		public FM_NAS_StringAttribut sonstigeEigenschaften;
 		public AX_DQOhneDatenerhebung qualitaetsangaben;
 		public FM_NAS_StringAttribut wohnortOderSitz;
@@ -112,7 +112,7 @@ namespace PelroTro.FenteNor
 					base._AlleAttribute.Add(geburtsname);
 					break;
 				case "geburtsdatum":
-					geburtsdatum = new FM_NAS_DateAttribut(xmlR, "GEB");
+					geburtsdatum = new FM_NAS_DatumAttribut(xmlR, "GEB");
 					base._AlleAttribute.Add(geburtsdatum);
 					break;
 				case "sonstigeEigenschaften":

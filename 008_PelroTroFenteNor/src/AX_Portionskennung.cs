@@ -2,7 +2,6 @@ using System.IO;
 using System.Text;
 using System.Xml;
 using NUnit.Framework;
-using PelroTro.FM_FunktionenEx;
 
 namespace PelroTro.FenteNor {
     /// <summary>

@@ -1,7 +1,4 @@
 using System.Xml;
-using PelroTro.FenteNor_Interfaces;
-using PelroTro.FenteNor_Attributes;
-using PelroTro.FM_NAS_Basis_Kataloge;
 
 namespace PelroTro.FenteNor
 {

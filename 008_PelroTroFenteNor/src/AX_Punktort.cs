@@ -27,6 +27,9 @@ namespace PelroTro.FenteNor
         {
             _koordinatenstatus = new AX_Koordinatenstatus_Punktort();
             _AlleAttribute.Add(_koordinatenstatus);
+            // A new Punktort is shown on the map; a read one takes what the XML says.
+            if (Leer)
+                MitKartendarstellung = true;
         }
 
         /// <summary>

@@ -1,8 +1,5 @@
 using System.Text;
 using System.Xml;
-using PelroTro.FenteNor_Interfaces;
-using PelroTro.FenteNor_Attributes;
-using PelroTro.FM_NAS_Basis_Kataloge;
 
 namespace PelroTro.FenteNor
 {
@@ -16,7 +13,7 @@ namespace PelroTro.FenteNor
         public AX_Art_Reservierung art;
         public FM_NAS_StringAttribut nummer;
         public AX_Dienststelle_Schluessel vermessungsstelle;
-        public FM_NAS_DateAttribut ablaufDerReservierung;
+        public FM_NAS_DatumAttribut ablaufDerReservierung;
         public FM_NAS_StringAttribut antragsnummer;
         public FM_NAS_StringAttribut auftragsnummer;
         public FM_NAS_StringAttribut nummerierungsbezirk;
@@ -57,7 +54,7 @@ namespace PelroTro.FenteNor
                     this._AlleAttribute.Add(this.vermessungsstelle);
                     break;
                 case "ablaufDerReservierung":
-                    this.ablaufDerReservierung = new FM_NAS_DateAttribut(xmlNN, "ADR");
+                    this.ablaufDerReservierung = new FM_NAS_DatumAttribut(xmlNN, "ADR");
                     this._AlleAttribute.Add(this.ablaufDerReservierung);
                     break;
                 case "antragsnummer":

@@ -1,11 +1,7 @@
 using System;
 using System.Xml;
 using System.Text;
-using PelroTro.FM_NAS_Basis_gml;
 using PelroTro.FenteNor;
-using PelroTro.FenteNorAttribute.AA_Kataloge;
-using PelroTro.FenteNorZLObjekte;
-using PelroTro.FM_NAS_TatsaechlicheNutzung;
 namespace PelroTro.FenteNor
 {
     /// <summary>

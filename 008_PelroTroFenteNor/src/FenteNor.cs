@@ -3,14 +3,6 @@ using System.Xml;
 using System.Text;
 using System.Windows;
 using System.Windows.Controls;
-using PelroTro.FM_Basisobjekte;
-using PelroTro.Ux;
-using PelroTro.Nwdkom.MarkI;
-using PelroTro.BasisScheme;
-using PelroTro.FM_FunktionsErfassung ;
-using PelroTro.Basisobjekte.Darstellung;
-using PelroTro.Controls;
-using PelroTro.Messages;
 
 using NUnit.Framework;
 

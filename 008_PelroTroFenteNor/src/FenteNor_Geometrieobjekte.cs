@@ -1,6 +1,5 @@
 using System.Xml;
 using System.Text;
-using PelroTro.FM_AX_Funktionen;
 #if NUNIT
 using NUnit.Framework;
 #endif

@@ -3,7 +3,6 @@ using NUnit.Framework;
 using System;
 #endif
 
-using PelroTro.FM_AX_Funktionen;
 
 namespace PelroTro.FenteNor
 {

@@ -1,5 +1,4 @@
 using System;
-using PelroTro.FM_Funktionen;
 using NUnit.Framework;
 
 namespace PelroTro.FenteNor

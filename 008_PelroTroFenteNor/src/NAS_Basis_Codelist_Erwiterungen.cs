@@ -1,10 +1,7 @@
 namespace PelroTro.FenteNor {
-    using PelroTro.FM_FunktionenEx;
     using System;
     using System.Text;
     using System.Xml;
-    using FM_NAS.Basis;
-    using FM_NAS.Kataloge;
 
     /// <summary>
     ///  AX_MusterLandesmusterUndVergleichsstueck

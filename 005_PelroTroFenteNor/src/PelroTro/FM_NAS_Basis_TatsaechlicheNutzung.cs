@@ -1,8 +1,5 @@
 using System.Text;
 using System.Xml;
-using FM_ALKIS_BASE_UTILITYS;
-using FM_NAS_OEREB_BASISKARTEN;
-using PelroTroGeometryFunctions;
 using System;
 
 

@@ -1,9 +1,10 @@
 namespace PelroTro.FenteNor
 {
     /// <summary>
-    /// Fortführungsart has four kinds of change, used for each object's FortführungsArt, and None
-    /// for an object that no order brought in. The reader (wfs:Insert, wfs:Replace, wfs:Delete,
-    /// wfs:Update) and the feature dictionary name them differently; those names are aliases.
+    /// Fortführungsart has four kinds of change, used for each object's FortführungsArt. An object
+    /// that no order brought in (None) is taken in like an inserted one. The reader (wfs:Insert,
+    /// wfs:Replace, wfs:Delete, wfs:Update) and the feature dictionary name them differently;
+    /// those names are aliases.
     /// </summary>
     public enum Fortführungsart
         {
@@ -11,7 +12,7 @@ namespace PelroTro.FenteNor
             Replace,
             Delete,
             Update,
-            None,
+            None = Insert,
             HinzufNeu = Insert,
             insert = Insert,
             AläÜberneNeu = Replace,

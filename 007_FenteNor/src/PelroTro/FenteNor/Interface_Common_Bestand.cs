@@ -116,6 +116,12 @@ namespace PelroTro.FenteNor
     public interface IAX_LagebezeichnungMitHausnummer : IAA_Objekt
     {
     }
+    public interface IAX_Flurstueck : IAA_Objekt
+    {
+    }
+    public interface IAX_Buchungsstelle : IAA_Objekt
+    {
+    }
     public interface IFeatureListe {
         void Add(IAA_Objekt i);
         int Count { get; }
