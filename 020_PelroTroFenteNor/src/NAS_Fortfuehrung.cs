@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using PelroTro.FenteNor;
-using FenteNor_BasisFeatureObjekte;
 
 namespace PelroTro.FenteNor
 {
