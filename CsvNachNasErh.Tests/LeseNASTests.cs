@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using NUnit.Framework;
@@ -12,46 +11,9 @@ namespace CsvNachNasErh.Tests
     [TestFixture]
     public sealed class LeseNASTests
     {
-        /// <summary>
-        /// LeseNAS with the files a user would have chosen.
-        /// </summary>
-        private sealed class LeseNASMitDateien : LeseNAS
-        {
-            private readonly string[] Dateien;
-
-            public LeseNASMitDateien(IMediatorCallBacksToShell Mediator, IDXFAusgabeOptionen Config, params string[] Dateien)
-                : base(Mediator, Config, null)
-            {
-                this.Dateien = Dateien;
-            }
-
-            protected override string[] WähleDateien()
-            {
-                return Dateien;
-            }
-        }
-
-        /// <summary>
-        /// Records what LeseNAS tells the shell.
-        /// </summary>
-        private sealed class Mediator : IMediatorCallBacksToShell
-        {
-            public readonly List<string> Meldungen = new List<string>();
-            public int Fortschritte;
-
-            public ILogFile LogFile { get; } = new LogFile();
-            public string Ermittlepasswort(string FileName) { return ""; }
-            public void SchreibeStatusZeile1(string Message) { }
-            public void SchreibeStatusZeile(string Message) { }
-            public void SetUseWaitCursor(bool State) { }
-            public void InitProgressBar(int Startwert, int Endwert, int Schritt) { Fortschritte++; }
-            public void ShowMessageBox(string Titel, string Meldung) { Meldungen.Add(Meldung); }
-            public void ShowMessageBox(string Titel, string Meldung, int TimeOut) { Meldungen.Add(Meldung); }
-        }
-
         private string Verzeichnis;
         private string Bestand;
-        private Mediator Shell;
+        private Shell Shell;
         private DXFAusgabeOptionen Optionen;
 
         [SetUp]
@@ -62,7 +24,7 @@ namespace CsvNachNasErh.Tests
             Directory.CreateDirectory(Verzeichnis);
             Bestand = Path.Combine(Verzeichnis, "Bestand.xml");
             File.Copy(Path.Combine(TestContext.CurrentContext.TestDirectory, "Daten", "Bestand.xml"), Bestand);
-            Shell = new Mediator();
+            Shell = new Shell();
             Optionen = new DXFAusgabeOptionen();
         }
 

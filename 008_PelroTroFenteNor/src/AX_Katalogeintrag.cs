@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Text;
 using System.Xml;
 
@@ -11,6 +12,7 @@ namespace PelroTro.FenteNor
     {
         string GesamtSchlüssel { get; }
         string Name { get; }
+        SortedList<string, AX_Administrative_Funktion> AdministrativeFunktion { get; }
     }
 
     /// <summary>
@@ -22,9 +24,15 @@ namespace PelroTro.FenteNor
         public FM_NAS_StringAttribut schluesselGesamt { get; set; }
         public FM_NAS_StringAttribut bezeichnung { get; set; }
 
+        /// <summary>
+        /// Die Werte von administrativeFunktion, nach Schlüssel.
+        /// </summary>
+        public SortedList<string, AX_Administrative_Funktion> AdministrativeFunktion { get; private set; }
+
         protected AX_Katalogeintrag(bool Leer)
             : base(Leer)
         {
+            AdministrativeFunktion = new SortedList<string, AX_Administrative_Funktion>();
         }
 
         public string GesamtSchlüssel
@@ -49,6 +57,10 @@ namespace PelroTro.FenteNor
                     bezeichnung = new FM_NAS_StringAttribut(xmlNN, "BEZ");
                     _AlleAttribute.Add(bezeichnung);
                     break;
+                case "administrativeFunktion":
+                    AX_Administrative_Funktion Funktion = new AX_Administrative_Funktion(xmlNN);
+                    AdministrativeFunktion[Funktion.Schlüssel] = Funktion;
+                    break;
                 default:
                     base.AnalyseXML(xmlNN);
                     break;
@@ -60,6 +72,28 @@ namespace PelroTro.FenteNor
             base.Write_XML(xml_out, tabs);
             if (schluesselGesamt != null) schluesselGesamt.Write_XML(xml_out, tabs);
             if (bezeichnung != null) bezeichnung.Write_XML(xml_out, tabs);
+            foreach (AX_Administrative_Funktion Funktion in AdministrativeFunktion.Values)
+                Funktion.Write_XML(xml_out, tabs);
+        }
+    }
+
+    /// <summary>
+    /// Die Verwaltungsfunktion einer Gebietseinheit. Die Werteliste des ALKIS-Katalogs liegt
+    /// nicht im Repository; der Schlüssel wird gelesen und geschrieben.
+    /// </summary>
+    public sealed class AX_Administrative_Funktion : FM_NAS_SchlüsselWerte
+    {
+        static IFM_NAS_SchlüsselWerte_WerteListe Liste;
+
+        static AX_Administrative_Funktion()
+        {
+            Liste = FM_NAS_AttributBase.CreateIFM_NAS_SchlüsselWerte_WerteListe();
+        }
+
+        public AX_Administrative_Funktion(XmlNode xmlNN)
+            : base(xmlNN, "ADF")
+        {
+            InterneListe = Liste;
         }
     }
 }

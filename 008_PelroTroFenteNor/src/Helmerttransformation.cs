@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace PelroTro.FenteNor
 {
@@ -214,19 +215,89 @@ namespace PelroTro.FenteNor
             this.HochZiel.Add(HochZiel);
         }
         /// <summary>
-        /// Returns 0 and sets no parameters, so the values read by the properties stay at their
-        /// defaults.
+        /// Least-squares fit over the control points, on coordinates reduced to their centroids.
+        /// With 6 parameters each axis gets its own rotation and scale, otherwise one rotation and
+        /// one scale. The unknowns are ordered as HoleTransformationsParameter reads xl2; the first
+        /// ident rows observe the northings, the next ident the eastings, as VL2 is read. Returns
+        /// the kurtosis of the residuals.
         /// </summary>
         public double ErmittleTransformationsparameter(int Is_Aen)
         {
-            double Is_Has = default(double);
-            return Is_Has;
+            this.Is_Aen = Is_Aen;
+            ident = RechtsQuell.Count;
+            altr = RechtsQuell.ToArray();
+            alth = HochQuell.ToArray();
+            neur = RechtsZiel.ToArray();
+            neuh = HochZiel.ToArray();
+            GK_S_QR = altr.Average();
+            GK_S_QH = alth.Average();
+            GK_S_ZR = neur.Average();
+            GK_S_ZH = neuh.Average();
+            int N = Is_Aen == 6 ? 6 : 4;
+            double[][] A = new double[2 * ident][];
+            double[] L = new double[2 * ident];
+            for (int i = 0; i < ident; i++)
+            {
+                double h = alth[i] - GK_S_QH;
+                double r = altr[i] - GK_S_QR;
+                L[i] = neuh[i] - GK_S_ZH;
+                L[ident + i] = neur[i] - GK_S_ZR;
+                if (N == 6)
+                {
+                    A[i] = new double[] { 1, h, r, 0, 0, 0 };
+                    A[ident + i] = new double[] { 0, 0, 0, 1, h, r };
+                }
+                else
+                {
+                    A[i] = new double[] { 1, 0, h, -r };
+                    A[ident + i] = new double[] { 0, 1, r, h };
+                }
+            }
+            // Normal equations, inverted in place.
+            double[][] AtA = new double[N][];
+            double[] AtL = new double[N];
+            for (int j = 0; j < N; j++)
+            {
+                AtA[j] = new double[N];
+                for (int k = 0; k < 2 * ident; k++)
+                {
+                    AtL[j] += A[k][j] * L[k];
+                    for (int m = 0; m < N; m++)
+                        AtA[j][m] += A[k][j] * A[k][m];
+                }
+            }
+            gk_inv(AtA, N);
+            xl2 = new double[N];
+            for (int j = 0; j < N; j++)
+                for (int m = 0; m < N; m++)
+                    xl2[j] += AtA[j][m] * AtL[m];
+            // Residual = transformed minus target.
+            VL2 = new double[2 * ident];
+            for (int k = 0; k < 2 * ident; k++)
+            {
+                for (int j = 0; j < N; j++)
+                    VL2[k] += A[k][j] * xl2[j];
+                VL2[k] -= L[k];
+            }
+            HoleTransformationsParameter();
+            return gk_kurt(ident);
         }
         /// <summary>
-        /// Leaves Rn and Hn unchanged.
+        /// Applies the parameters of the last ErmittleTransformationsparameter; matches
+        /// KoordinatenTransformationCallback.
         /// </summary>
         public void Transformiere(double Ra, double Ha, ref double Rn, ref double Hn)
         {
+            if (Is_Aen == 6)
+            {
+                Rn = b0 + a2 * Ha + b2 * Ra;
+                Hn = a0 + a1 * Ha + b1 * Ra;
+            }
+            else
+            {
+                Rn = b0 + b1 * Ha + a1 * Ra;
+                Hn = a0 + a1 * Ha - b1 * Ra;
+            }
         }
         /// <summary>
         /// Kurtosis of the squared residuals: mean of the fourth powers divided by the squared mean

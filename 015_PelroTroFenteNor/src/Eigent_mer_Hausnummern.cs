@@ -1,6 +1,5 @@
 using System;
 using PelroTro;
-using PelroTro.CadBase;
 using System.Text;
 using System.IO;
 using System.Collections.Generic;

@@ -2,13 +2,8 @@
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
-using PelroTro.FM_HtmlDokument;
 using PelroTro.FenteNor;
 using PelroTro.FM_NAS_HelperClasses;
-using GCRNASInterfaces;
-using GCRNASBasisLibs.NASBasisInterfaces;
-using gmd;
-using gml;
 using NUnit.Framework;
 using System.Text;
 #endregion

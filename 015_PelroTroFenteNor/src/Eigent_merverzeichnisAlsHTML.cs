@@ -4,13 +4,7 @@ using System.Text;
 
 using PelroTro.FM_NAS_HelperClasses;
 
-using MelreRa;
-using PelroTro.FM_Literaturnachweise;
-using SYBEVANAusgleichung;
 using PelroTro.Html;
-using PelroTro.AA_FMKlassen;
-using HelperKlassenFramework;
-using GCRNASInterfaces;
 
 namespace PelroTro.FenteNor
 {

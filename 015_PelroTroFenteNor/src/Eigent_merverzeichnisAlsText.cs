@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using PelroTro.FM_NAS_HelperClasses;
-using PelroTro.FM_NAS_Konstante;
 
 
 namespace PelroTro.FenteNor {

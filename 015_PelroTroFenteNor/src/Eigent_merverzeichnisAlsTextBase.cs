@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using PelroTro.GARTEVO_HelperClasses;
+using PelroTro.FM_NAS_HelperClasses;
 using PelroTro.FenteNor;
 
 namespace PelroTro.FenteNor
@@ -184,20 +184,20 @@ namespace PelroTro.FenteNor
 				SchreibeEigentümerProBuchungsblattLeer();
 			}
 		}
-		public abstract void SchreibeAllgemeineAngabenZumBuchungsblatt(GARTEVO_HelperClasses.Buchungsblatt BuchungsBlatt);
+		public abstract void SchreibeAllgemeineAngabenZumBuchungsblatt(FM_NAS_HelperClasses.Buchungsblatt BuchungsBlatt);
 		public abstract void SchreibeAllgemeineAngabenZumBuchungsblattLeer();
-		public virtual void SchreibeEigentümerProBuchungsblatt(GARTEVO_HelperClasses.Buchungsblatt BuchungsBlatt)
+		public virtual void SchreibeEigentümerProBuchungsblatt(FM_NAS_HelperClasses.Buchungsblatt BuchungsBlatt)
 		{
 			int AnzahlDerEigentümer = BuchungsBlatt.ListeDerEigentümer.Count;
 
-			foreach (GARTEVO_HelperClasses.Eigentümer AktEigentümer in BuchungsBlatt.ListeDerEigentümer)
+			foreach (FM_NAS_HelperClasses.Eigentümer AktEigentümer in BuchungsBlatt.ListeDerEigentümer)
 			{
 				SchreibeEigentümerAnteil(AnzahlDerEigentümer, AktEigentümer);
 				SchreibeNameUndAdresse(AktEigentümer);
 			}
 		}
-		public abstract void SchreibeEigentümerAnteil(int AnzahlDerEigentümer, GARTEVO_HelperClasses.Eigentümer AktEigentümer);
-		public abstract void SchreibeNameUndAdresse(GARTEVO_HelperClasses.Eigentümer AktEigentümer);
+		public abstract void SchreibeEigentümerAnteil(int AnzahlDerEigentümer, FM_NAS_HelperClasses.Eigentümer AktEigentümer);
+		public abstract void SchreibeNameUndAdresse(FM_NAS_HelperClasses.Eigentümer AktEigentümer);
 		public virtual void SchreibeEigentümerProBuchungsblattLeer()
 		{
 			SchreibeEigentümerAnteilLeer();

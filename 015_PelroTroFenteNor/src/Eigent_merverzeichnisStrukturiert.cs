@@ -3,15 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using FM_ALKIS_Signaturen;
 using PelroTro.FenteNor;
-using PelroTro.FM_NAS_Attributes;
-using PelroTro.FM_NAS_Basis_BasisObjekte;
-using PelroTro.FM_NAS_Basis_Kataloge;
-using PelroTro.FM_NAS_Basis_TatsaechlicheNutzung;
 using PelroTro.FM_NAS_HelperClasses;
-using PelroTro.FM_NAS_Interfaces;
-using PelroTro.FM_NAS_Basis_gml;
 
 // ReSharper disable once CheckNamespace
 namespace PelroTro.FenteNor

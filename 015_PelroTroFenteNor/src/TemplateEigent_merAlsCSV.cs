@@ -144,7 +144,7 @@ namespace PelroTro.FenteNor
             this.SB.Append(";" + this.FlurstückBeschrieb.zeitpunktDerEntstehung + ";" + this.FlurstückBeschrieb.Koordinaten.Replace(',', ';'));
             string Lage1 = ";";
             string Lage2 = "";
-            foreach (PelroTro.GARTEVO_HelperClasses.Lage d in this.FlurstückBeschrieb.Lage)
+            foreach (PelroTro.FM_NAS_HelperClasses.Lage d in this.FlurstückBeschrieb.Lage)
             {
                 Lage1 += Lage2 + d.Lagebezeichnung;
                 Lage2 = "|";
@@ -195,7 +195,7 @@ namespace PelroTro.FenteNor
             this.SB.Append(";Anteil;Sondereigentums");
         }
 
-        public override void SchreibeAllgemeineAngabenZumBuchungsblatt(PelroTro.GARTEVO_HelperClasses.Buchungsblatt BuchungsBlatt)
+        public override void SchreibeAllgemeineAngabenZumBuchungsblatt(PelroTro.FM_NAS_HelperClasses.Buchungsblatt BuchungsBlatt)
         {
             this.SB.Append(";" + BuchungsBlatt.GehoertZuNummer + ";" + BuchungsBlatt.GehoertZuName);
             this.SB.Append(";" + BuchungsBlatt.GrundbuchbezirkNummer + ";" + BuchungsBlatt.GrundbuchbezirkName);
@@ -234,7 +234,7 @@ namespace PelroTro.FenteNor
         }
 
 
-        public override void SchreibeEigentümerAnteil(int AnzahlDerEigentümer, PelroTro.GARTEVO_HelperClasses.Eigentümer AktEigentümer)
+        public override void SchreibeEigentümerAnteil(int AnzahlDerEigentümer, PelroTro.FM_NAS_HelperClasses.Eigentümer AktEigentümer)
         {
             if (AnzahlDerEigentümer > 0)
             {
@@ -273,7 +273,7 @@ namespace PelroTro.FenteNor
         }
 
 
-        public override void SchreibeNameUndAdresse(PelroTro.GARTEVO_HelperClasses.Eigentümer AktEigentümer)
+        public override void SchreibeNameUndAdresse(PelroTro.FM_NAS_HelperClasses.Eigentümer AktEigentümer)
         {
             this.SB.Append(";" + AktEigentümer.Name);
             this.SB.Append(";");

@@ -1,4 +1,5 @@
 using System;
+using Ausgleichung = SYBEVAN.Ausgleichung;
 
 
 namespace PelroTro.FenteNor
