@@ -10,30 +10,8 @@ namespace CsvNachNasErh.Tests
     /// and the file names preset by the options.
     /// </summary>
     [TestFixture]
-    public sealed class AusgabenTests
+    public sealed class AusgabenTests : MitBeispielbestand
     {
-        private string Verzeichnis;
-        private Shell Shell;
-        private DXFAusgabeOptionen Optionen;
-        private IAX_Bestandsdatenauszug Bestand;
-
-        [SetUp]
-        public void Init()
-        {
-            Verzeichnis = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(Verzeichnis);
-            Shell = new Shell();
-            Optionen = new DXFAusgabeOptionen();
-            Bestand = LeseNASMitDateien.LeseBeispiel(Shell, Optionen, Verzeichnis);
-            Optionen.VorgabeDateinamen = true;
-        }
-
-        [TearDown]
-        public void Down()
-        {
-            Directory.Delete(Verzeichnis, true);
-        }
-
         private string Lies(string Datei)
         {
             return File.ReadAllText(Path.Combine(Verzeichnis, Datei), System.Text.Encoding.Default);

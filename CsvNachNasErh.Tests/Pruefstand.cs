@@ -68,4 +68,34 @@ namespace CsvNachNasErh.Tests
             return Leser.Bestand;
         }
     }
+
+    /// <summary>
+    /// Tests on the sample stock, read through LeseNAS into a directory of their own, with the
+    /// options initialised as the shell does and file names preset.
+    /// </summary>
+    public abstract class MitBeispielbestand
+    {
+        protected string Verzeichnis;
+        internal Shell Shell;
+        protected DXFAusgabeOptionen Optionen;
+        protected IAX_Bestandsdatenauszug Bestand;
+
+        [SetUp]
+        public void LeseBestand()
+        {
+            Verzeichnis = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(Verzeichnis);
+            Shell = new Shell();
+            Optionen = new DXFAusgabeOptionen();
+            ((IDXFAusgabeOptionen)Optionen).Initialize();
+            Bestand = LeseNASMitDateien.LeseBeispiel(Shell, Optionen, Verzeichnis);
+            Optionen.VorgabeDateinamen = true;
+        }
+
+        [TearDown]
+        public void LöscheVerzeichnis()
+        {
+            Directory.Delete(Verzeichnis, true);
+        }
+    }
 }

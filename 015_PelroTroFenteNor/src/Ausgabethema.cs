@@ -49,7 +49,7 @@ namespace PelroTro.FenteNor
 			{
 				Initialize("Flurkarte", "Für Kataster", AusgabethemaVorgabethemen.Flurkarte);
 			}
-			else if (Config.ThemaFlurkarte)
+			else if (Config.ThemaLageplan)
 			{
 				Initialize("Lageplan", "Für ÖbVI", AusgabethemaVorgabethemen.Lageplan);
 			}

@@ -4,6 +4,8 @@ public static partial class Functions
 {
 }
 
+namespace GCRNAS_Basistool_ClassFactory
+{
 /// <summary>
 /// Fabrikklasse zur Erstellung der Klasse zum Erzeugen von NAS-Inhalten.
 /// </summary>
@@ -75,6 +77,7 @@ public class GCRNAS_Basistool_ClassFactory : IGCRNAS_Basistool_ClassFactory
         return oBeendet;
     }
 
+}
 }
 
 public sealed class AboutGCRALKISBasisToolShower : IAboutGCRALKISBasisToolShower
