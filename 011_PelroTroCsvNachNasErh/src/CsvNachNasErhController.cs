@@ -2,6 +2,8 @@ using System;
 using System.Windows;
 using GalaSoft.MvvmLight.Messaging;
 using WpfCsvNachNasControlLibrary;
+using RalviNex;
+using RenraVio;
 
 namespace PelroTro.CsvNachNasErh
 {
@@ -28,44 +30,44 @@ namespace PelroTro.CsvNachNasErh
         }
 
         /// <summary>
-        /// Dispatches button messages by exact string match against the GCR_CsvNachNasErhMessages
+        /// Dispatches button messages by exact string match against the SYBEVAN_CsvNachNasErhMessages
         /// constants; the first match wins.
         /// </summary>
         private void ButtonS(string msg)
         {
-            if (msg == GCR_CsvNachNasErhMessages.AuswahlCsvDatei)
+            if (msg == SYBEVAN_CsvNachNasErhMessages.AuswahlCsvDatei)
             {
                 AuswahlCsvDatei();
             }
-            else if (msg == GCR_CsvNachNasErhMessages.LeseBestandsdaten)
+            else if (msg == SYBEVAN_CsvNachNasErhMessages.LeseBestandsdaten)
             {
                 LeseBestandsdaten();
             }
-            else if (msg == GCR_CsvNachNasErhMessages.NASAusgabeStarten)
+            else if (msg == SYBEVAN_CsvNachNasErhMessages.NASAusgabeStarten)
             {
                 NASAusgabeStarten();
             }
-            else if (msg == GCR_CsvNachNasErhMessages.AusgabeAbbrechen)
+            else if (msg == SYBEVAN_CsvNachNasErhMessages.AusgabeAbbrechen)
             {
                 CloseMainWindow();
             }
-            else if (msg == GCR_CsvNachNasErhMessages.InfoButton)
+            else if (msg == SYBEVAN_CsvNachNasErhMessages.InfoButton)
             {
                 InfoButton();
             }
-            else if (msg == GCR_CsvNachNasErhMessages.ZurückButton)
+            else if (msg == SYBEVAN_CsvNachNasErhMessages.ZurückButton)
             {
                 ZurückButton();
             }
-            else if (msg == GCR_CsvNachNasErhMessages.TranslateToGerman)
+            else if (msg == SYBEVAN_CsvNachNasErhMessages.TranslateToGerman)
             {
                 TranslateToGerman();
             }
-            else if (msg == GCR_CsvNachNasErhMessages.TranslateToEnglish)
+            else if (msg == SYBEVAN_CsvNachNasErhMessages.TranslateToEnglish)
             {
                 TranslateToEnglish();
             }
-            else if (msg == GCR_CsvNachNasErhMessages.ShowMessageBox)
+            else if (msg == SYBEVAN_CsvNachNasErhMessages.ShowMessageBox)
             {
                 ShowMessageBox();
             }

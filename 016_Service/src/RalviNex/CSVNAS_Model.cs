@@ -625,7 +625,7 @@ namespace RalviNex
             MessageTitel = Titel;
             MessageMeldung = Meldung;
             MessageTimeout = Timeout;
-            Messenger.Default.Send(GCR_CsvNachNasErhMessages.ShowMessageBox);
+            Messenger.Default.Send(SYBEVAN_CsvNachNasErhMessages.ShowMessageBox);
             SchreibeStatusZeile(Titel + ": " + Meldung);
         }
 
@@ -1123,7 +1123,7 @@ namespace RalviNex
                 MessageTitel = "CSVNAS_MODEL.DESERIALIZECONFIG";
                 MessageMeldung = e.Message;
                 MessageTimeout = 0;
-                Messenger.Default.Send(GCR_CsvNachNasErhMessages.ShowMessageBox);
+                Messenger.Default.Send(SYBEVAN_CsvNachNasErhMessages.ShowMessageBox);
             }
             finally
             {

@@ -1,3 +1,4 @@
+using RalviNex;
 namespace Service
 {
     public interface IMainMindowService

@@ -1,5 +1,6 @@
 using System.Windows;
 using GalaSoft.MvvmLight;
+using RalviNex;
 
 namespace Service
 {
