@@ -228,12 +228,11 @@ namespace PelroTro.FenteNor
                 SetzeLayer("Schrift_" + Signatur.Name, Signatur.Schriftfarbe, 0);
                 Zeichnung.ModelSpace.AddText("Abc", Ecken[0], Zeichnung.ActiveTextStyle.Height).DarstellungPriorität = Signatur.Darstellungspriorität;
             }
-            DXFLogDokument Protokoll = new DXFLogDokument();
             foreach (int Version in Config.AutoCADVersionen)
             {
                 string Datei = WähleDatei(Config, Config.DateiNameOhneEndung + ".Signaturen_" + Version + ".dxf");
                 if (Datei != null)
-                    Speichere(Datei, Version, Protokoll);
+                    _Zeichnung.Save(Datei, Version);
             }
         }
 
