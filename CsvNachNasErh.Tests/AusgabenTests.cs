@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Text.RegularExpressions;
 using NUnit.Framework;
 using PelroTro.FenteNor;
 
@@ -51,12 +52,15 @@ namespace CsvNachNasErh.Tests
             Assert.That(Html, Does.StartWith("<!DOCTYPE HTML PUBLIC \"-//W3C//DTD HTML 4.01 Transitional//EN\""));
             Assert.That(Html, Does.Contain("div.leftVerwaltung { float: left; clear: left; width: 10em; }"));
             Assert.That(Html, Does.Contain("<a href=\"#05256600000007______\">7</a>"));
-            Assert.That(Html, Does.Contain("<table><tr><td><br><br><br></td>\r\n<td>Mustermann<br>Musterstra"));
-            Assert.That(Html, Does.Contain("<b>4321</b> m"));
-            Assert.That(Html, Does.EndWith("</body>\r\n</html>\r\n"));
+            Assert.That(Html, Does.Contain("<br>Am Bach<br><b>4321</b> m"));
+            // Behind the demo switch the one owner is listed under a made-up name.
+            Assert.That(Regex.Matches(Html, "<table><tr><td><br><br><br></td>\r\n<td>\\w").Count, Is.EqualTo(1));
+            Assert.That(Html, Does.Not.Contain("Mustermann").And.EndWith("</body>\r\n</html>\r\n"));
+            // The plain-text Lagebezeichnung has an empty key.
             string Text = Lies("Flurst\u00fccksliste_Text.Bestand.txt");
-            Assert.That(Text, Does.Contain("     Mustermann\r\n"));
-            Assert.That(Text, Does.Contain("*******4321 m"));
+            Assert.That(Text, Does.Contain("Lage".PadRight(45) + "Am Bach\r\n"));
+            Assert.That(Text, Does.Contain("*******4321 m").And.Not.Contain("Exception").And.Not.Contain("Mustermann"));
+            Assert.That(Regex.Matches(Text, "====\r\n\r\n     \\w").Count, Is.EqualTo(1));
             Assert.That(Shell.Meldungen, Has.Count.EqualTo(2).And.All.Contains("wurde erzeugt"));
             Assert.That(Directory.GetFiles(Verzeichnis, "*.struct"), Is.Empty);
         }

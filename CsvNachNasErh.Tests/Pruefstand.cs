@@ -60,7 +60,6 @@ namespace CsvNachNasErh.Tests
         /// </summary>
         public static IAX_Bestandsdatenauszug LeseBeispiel(Shell Shell, IDXFAusgabeOptionen Config, string Verzeichnis)
         {
-            NortaZa.XanaDu = false;
             string Datei = Path.Combine(Verzeichnis, "Bestand.xml");
             File.Copy(Path.Combine(TestContext.CurrentContext.TestDirectory, "Daten", "Bestand.xml"), Datei);
             LeseNASMitDateien Leser = new LeseNASMitDateien(Shell, Config, Datei);
@@ -71,7 +70,8 @@ namespace CsvNachNasErh.Tests
 
     /// <summary>
     /// Tests on the sample stock, read through LeseNAS into a directory of their own, with the
-    /// options initialised as the shell does and file names preset.
+    /// options initialised as the shell does and file names preset. They begin behind the demo
+    /// switch, whatever an earlier test left: the factory's tool never turns it off.
     /// </summary>
     public abstract class MitBeispielbestand
     {
@@ -85,6 +85,7 @@ namespace CsvNachNasErh.Tests
         {
             Verzeichnis = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(Verzeichnis);
+            NortaZa.XanaDu = true;
             Shell = new Shell();
             Optionen = new DXFAusgabeOptionen();
             ((IDXFAusgabeOptionen)Optionen).Initialize();

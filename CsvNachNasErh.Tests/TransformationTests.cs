@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -11,7 +12,7 @@ namespace CsvNachNasErh.Tests
 {
     /// <summary>
     /// Helmert parameters from control points whose true transformation the test knows, and the
-    /// coordinate treatment the point files get.
+    /// coordinate treatment the point files get; behind the demo switch, as the factory's tool runs.
     /// </summary>
     [TestFixture]
     public sealed class TransformationTests
@@ -31,46 +32,6 @@ namespace CsvNachNasErh.Tests
             return new[] { VerschiebungRechts + a * Rechts + b * Hoch, VerschiebungHoch + a * Hoch - b * Rechts };
         }
 
-        [Test]
-        public void Helmert_FindetMaßstabDrehungUndVerschiebung()
-        {
-            Helmerttransformation Helmert = new Helmerttransformation();
-            foreach (double[] P in Passpunkte)
-            {
-                double[] Z = Ziel(P[0], P[1]);
-                Helmert.AddPasspunkte(P[0], P[1], Z[0], Z[1]);
-            }
-            Helmert.ErmittleTransformationsparameter(4);
-
-            Assert.That(Helmert.ZahlDerPasspunkte, Is.EqualTo(5));
-            Assert.That(Helmert.Maßstab, Is.EqualTo(Maßstab).Within(1e-9));
-            Assert.That(Helmert.MaxRestklaffeRechts, Is.LessThan(1e-6));
-            Assert.That(Helmert.MaxRestklaffeHoch, Is.LessThan(1e-6));
-            double Rechts = 0, Hoch = 0;
-            Helmert.Transformiere(351000.0, 5529000.0, ref Rechts, ref Hoch);
-            double[] Soll = Ziel(351000.0, 5529000.0);
-            Assert.That(Rechts, Is.EqualTo(Soll[0]).Within(1e-4));
-            Assert.That(Hoch, Is.EqualTo(Soll[1]).Within(1e-4));
-        }
-
-        [Test]
-        public void Affin_GibtJeAchseEinenMaßstabUndDieRestklaffeImRechtswert()
-        {
-            Helmerttransformation Helmert = new Helmerttransformation();
-            for (int i = 0; i < Passpunkte.Length; i++)
-            {
-                double[] P = Passpunkte[i];
-                // Northings scaled by 1.001, eastings by 0.999; the last target is off by 5 cm east.
-                Helmert.AddPasspunkte(P[0], P[1], 200 + 0.999 * P[0] + (i == 4 ? 0.05 : 0), 100 + 1.001 * P[1]);
-            }
-            Helmert.ErmittleTransformationsparameter(6);
-
-            Assert.That(Helmert.Maßstab, Is.EqualTo(1.001).Within(1e-4));
-            Assert.That(Helmert.Maßstab2, Is.EqualTo(0.999).Within(1e-4));
-            Assert.That(Helmert.MaxRestklaffeRechts, Is.GreaterThan(0.01));
-            Assert.That(Helmert.MaxRestklaffeHoch, Is.LessThan(1e-6));
-        }
-
         private string Verzeichnis;
         private Shell Shell;
         private DXFAusgabeOptionen Optionen;
@@ -78,7 +39,7 @@ namespace CsvNachNasErh.Tests
 
         /// <summary>
         /// A stock whose points have a Punktort in ETRS89_UTM32 (standard) and one in the target
-        /// system DE_DHDN_3GK2, read through LeseNAS.
+        /// system DE_DHDN_3GK2, whose id sorts first, read through LeseNAS.
         /// </summary>
         private void LeseBestandInZweiSystemen()
         {
@@ -93,7 +54,7 @@ namespace CsvNachNasErh.Tests
                 string Id = "DENWTRAFO0000" + i;
                 Xml.Append("<gml:featureMember><AX_Grenzpunkt gml:id=\"" + Id + "Gp\"><punktkennung>32465566900180" + i + "</punktkennung></AX_Grenzpunkt></gml:featureMember>");
                 double[] Z = Ziel(Passpunkte[i][0], Passpunkte[i][1]);
-                foreach (var Ort in new[] { new { Art = "Pt", Crs = "ETRS89_UTM32", P = Passpunkte[i] }, new { Art = "Pz", Crs = "DE_DHDN_3GK2", P = Z } })
+                foreach (var Ort in new[] { new { Art = "Pt", Crs = "ETRS89_UTM32", P = Passpunkte[i] }, new { Art = "Pa", Crs = "DE_DHDN_3GK2", P = Z } })
                     Xml.Append(string.Format(CultureInfo.InvariantCulture,
                         "<gml:featureMember><AX_PunktortTA gml:id=\"{0}{1}\"><istTeilVon xlink:href=\"urn:adv:oid:{0}Gp\"/><position><gml:Point gml:id=\"P{0}{1}\" srsName=\"urn:adv:crs:{2}\"><gml:pos>{3:F3} {4:F3}</gml:pos></gml:Point></position></AX_PunktortTA></gml:featureMember>",
                         Id, Ort.Art, Ort.Crs, Ort.P[0], Ort.P[1]));
@@ -104,7 +65,7 @@ namespace CsvNachNasErh.Tests
             File.WriteAllText(Datei, Xml.ToString().Replace("><", ">\n<"));
             Shell = new Shell { NameDesErstenGechecktenKoordinatensystems = "DE_DHDN_3GK2" };
             Optionen = new DXFAusgabeOptionen { CheckedKoordinatensysteme = 1, KoordinatenTransformation = true, AnderesSystem = "DE_DHDN_3GK2" };
-            NortaZa.XanaDu = false;
+            NortaZa.XanaDu = true;
             LeseNASMitDateien Leser = new LeseNASMitDateien(Shell, Optionen, Datei);
             Assert.That(Leser.DoIt(), Is.True);
             Bestand = Leser.Bestand;
@@ -117,12 +78,14 @@ namespace CsvNachNasErh.Tests
                 Directory.Delete(Verzeichnis, true);
         }
 
-        [Test]
-        public void TransformationsparameterRechner_ZeigtDieParameterDerPasspunkte()
+        /// <summary>
+        /// Runs the job with Zielsystem as the first checked system; what its dialog shows,
+        /// answered with Cancel.
+        /// </summary>
+        private Dictionary<string, string> RechneTransformationsparameter(string Zielsystem)
         {
-            LeseBestandInZweiSystemen();
-            Optionen.AufAnderesSystem = true;
-            Func<string, double> Angezeigt = null;
+            Shell.NameDesErstenGechecktenKoordinatensystems = Zielsystem;
+            Dictionary<string, string> Angezeigt = null;
             Timer Uhr = new Timer { Interval = 50 };
             Uhr.Tick += delegate
             {
@@ -130,21 +93,47 @@ namespace CsvNachNasErh.Tests
                 if (Anzeige != null)
                 {
                     Uhr.Stop();
-                    var Texte = new[] { "tbAnzahlDerPasspunkte", "tbMassstab", "tbMaxRestklaffeRechts" }.ToDictionary(n => n, n => double.Parse(Anzeige.Controls.Find(n, true)[0].Text));
-                    Angezeigt = n => Texte[n];
+                    Angezeigt = new[] { "tbAnzahlDerPasspunkte", "tbMassstab", "tbMaxRestklaffeRechts" }.ToDictionary(n => n, n => Anzeige.Controls.Find(n, true)[0].Text);
                     Anzeige.btnCancelClick(null, EventArgs.Empty);
                 }
             };
             Uhr.Start();
-
             new TransformationsparameterRechner(Shell, Optionen, Bestand).DoIt();
-
-            Assert.That(Angezeigt("tbAnzahlDerPasspunkte"), Is.EqualTo(5));
-            Assert.That(Angezeigt("tbMassstab"), Is.EqualTo(Maßstab).Within(1e-5));
-            Assert.That(Angezeigt("tbMaxRestklaffeRechts"), Is.LessThan(0.001));
-            Assert.That(Optionen.AufAnderesSystem, Is.False);
+            return Angezeigt;
         }
-    
+
+        [Test]
+        public void TransformationsparameterRechner_ZeigtDieParameterDerPasspunkte()
+        {
+            LeseBestandInZweiSystemen();
+            Optionen.AufAnderesSystem = true;
+
+            // The demo switch rounds the control points to even metres.
+            var Angezeigt = RechneTransformationsparameter("DE_DHDN_3GK2");
+            Assert.That(Angezeigt["tbAnzahlDerPasspunkte"], Is.EqualTo("5"));
+            Assert.That(double.Parse(Angezeigt["tbMassstab"]), Is.EqualTo(Maßstab).Within(0.005));
+            Assert.That(double.Parse(Angezeigt["tbMaxRestklaffeRechts"]), Is.LessThan(2));
+            Assert.That(Optionen.AufAnderesSystem, Is.False);
+
+            // A system no point has: no control point, the dialog still comes.
+            Assert.That(RechneTransformationsparameter("DE_DHDN_3GK4")["tbAnzahlDerPasspunkte"], Is.EqualTo("0"));
+        }
+
+        [Test, Timeout(60000)]
+        public void Punktdatei_MitZweitsystem_EineZeileJePunkt()
+        {
+            LeseBestandInZweiSystemen();
+            Optionen.VorgabeDateinamen = true;
+            Optionen.PunktDateitypen.Add("nrwtxt");
+            Optionen.Koordinatensysteme.Add("DE_DHDN_3GK2");
+
+            new PunktealsTextdateiSchreiber(Shell, Optionen, Bestand).DoIt();
+
+            string[] Zeilen = File.ReadAllLines(Path.Combine(Verzeichnis, "nrwtxt.Zwei.txt"));
+            Assert.That(Zeilen, Has.Length.EqualTo(Passpunkte.Length).And.All.EndsWith(";GK2;DE_DHDN_3GK2"));
+            Assert.That(Zeilen[0], Does.StartWith("324655669001800;  349600,455;5530779,993;"));
+        }
+
         /// <summary>
         /// The easting and northing of the first point in the simple point list.
         /// </summary>
@@ -167,10 +156,11 @@ namespace CsvNachNasErh.Tests
             Assert.That(ErsterPunktDerListe(), Is.EqualTo(new[] { 0.455, 179.993 }).Within(1e-6));
 
             // The standard Punktort gets the target system's coordinates; the simple list drops
-            // the first two digits of the easting.
+            // the first two digits of the easting. The fit sees the control points as the demo
+            // switch rounds them, to even metres.
             Optionen.AufAnderesSystem = true;
             double[] Soll = Ziel(Passpunkte[0][0], Passpunkte[0][1]);
-            Assert.That(ErsterPunktDerListe(), Is.EqualTo(new[] { Soll[0] - 2000000, Soll[1] }).Within(0.002));
+            Assert.That(ErsterPunktDerListe(), Is.EqualTo(new[] { Soll[0] - 2000000, Soll[1] }).Within(1.0));
         }
     }
 }

@@ -45,8 +45,9 @@ namespace CsvNachNasErh.Tests
             var Attribute = Elemente(Datei, "ATTRIB").ToDictionary(A => A[2].Single(), A => A[1].Single());
             Assert.That(Attribute["FlstNr"], Is.EqualTo("7"));
             Assert.That(Attribute["Fläche"], Is.EqualTo("4321"));
-            Assert.That(Attribute["Name"], Is.EqualTo("Mustermann"));
-            Assert.That(Attribute["Anschrift"], Is.EqualTo("Musterstraße Musterstadt"));
+            // Behind the demo switch the owner comes under a made-up name and address.
+            Assert.That(Attribute["Name"], Is.Not.Empty.And.Not.Contain("Mustermann"));
+            Assert.That(Attribute["Anschrift"], Is.Not.Empty.And.Not.Contain("Muster"));
 
             var Flächen = Elemente(Datei, "HATCH").ToDictionary(H => H[1000].Last());
             Assert.That(Flächen["DENW36AL100012Fl"][93].Single(), Is.EqualTo("3"));

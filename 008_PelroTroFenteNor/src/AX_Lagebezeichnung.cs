@@ -54,11 +54,11 @@ namespace PelroTro.FenteNor
         }
 
         /// <summary>
-        /// Der Schlüssel der verschlüsselten Lagebezeichnung, null für eine unverschlüsselte.
+        /// Der Schlüssel der verschlüsselten Lagebezeichnung, "" für eine unverschlüsselte.
         /// </summary>
         public string Schlüssel
         {
-            get { return lage == null ? null : land + regierungsbezirk + kreis + gemeinde + lage; }
+            get { return lage == null ? "" : land + regierungsbezirk + kreis + gemeinde + lage; }
         }
 
         public override string Text
@@ -74,7 +74,7 @@ namespace PelroTro.FenteNor
         {
             get
             {
-                if (Schlüssel == null)
+                if (lage == null)
                     return Text;
                 AX_LagebezeichnungKatalogeintrag Eintrag = AX_LagebezeichnungKatalogeintrag.getLagebezeichnungByKey(Schlüssel);
                 return Eintrag == null ? Schlüssel : Eintrag.Name;

@@ -154,7 +154,7 @@ namespace PelroTro.FenteNor
 
         public virtual bool SetzeCrs(string crs)
         {
-            return SetzeErstenPunktort(crs);
+            return SetzePunktort(crs, null, null, false);
         }
 
         public bool SetzeErstenPunktort(string crs)
@@ -168,7 +168,7 @@ namespace PelroTro.FenteNor
         /// </summary>
         public bool SetzeErstenPunktort(string crs, string koordinatenstatus)
         {
-            return SetzePunktort(crs, koordinatenstatus, null);
+            return SetzePunktort(crs, koordinatenstatus, null, true);
         }
 
         public bool SetzeNächstenPunktort(string crs)
@@ -177,14 +177,17 @@ namespace PelroTro.FenteNor
         }
 
         /// <summary>
-        /// Wie SetzeErstenPunktort, aber erst nach dem aktuellen Punktort gesucht.
+        /// Wie SetzeErstenPunktort, aber erst nach dem Punktort gesucht, den SetzeErstenPunktort
+        /// oder SetzeNächstenPunktort zuletzt fand; SetzeCrs dazwischen ändert daran nichts.
         /// </summary>
         public bool SetzeNächstenPunktort(string crs, string koordinatenstatus)
         {
-            return SetzePunktort(crs, koordinatenstatus, AktuellerPunktort);
+            return SetzePunktort(crs, koordinatenstatus, ZuletztGefunden, true);
         }
 
-        private bool SetzePunktort(string crs, string koordinatenstatus, IAX_Punktort Nach)
+        private IAX_Punktort ZuletztGefunden;
+
+        private bool SetzePunktort(string crs, string koordinatenstatus, IAX_Punktort Nach, bool Merken)
         {
             bool Suchen = Nach == null;
             foreach (IAX_Punktort Punktort in AllePunktorte.Values)
@@ -197,6 +200,8 @@ namespace PelroTro.FenteNor
                 if (Punktort.crs == crs && (koordinatenstatus == null || Punktort.KST == koordinatenstatus))
                 {
                     AktuellerPunktort = Punktort;
+                    if (Merken)
+                        ZuletztGefunden = Punktort;
                     return true;
                 }
             }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace PelroTro.FenteNor
 {
@@ -215,11 +214,12 @@ namespace PelroTro.FenteNor
             this.HochZiel.Add(HochZiel);
         }
         /// <summary>
-        /// Least-squares fit over the control points, on coordinates reduced to their centroids.
-        /// With 6 parameters each axis gets its own rotation and scale, otherwise one rotation and
-        /// one scale. The unknowns are ordered as HoleTransformationsParameter reads xl2; the first
-        /// ident rows observe the northings, the next ident the eastings, as VL2 is read. Returns
-        /// the kurtosis of the residuals.
+        /// Ausgleichung nach kleinsten Quadraten über die Passpunkte, auf ihre Schwerpunkte
+        /// reduziert. Mit 6 Parametern erhält jede Achse eigene Drehung und eigenen Maßstab, sonst
+        /// gibt es eine Drehung und einen Maßstab. Die Unbekannten stehen so, wie
+        /// HoleTransformationsParameter xl2 liest; die ersten ident Zeilen beobachten die Hochwerte,
+        /// die nächsten ident die Rechtswerte, wie VL2 gelesen wird. Gibt die Kurtosis der
+        /// Restklaffen zurück; ohne Passpunkte wird alles NaN.
         /// </summary>
         public double ErmittleTransformationsparameter(int Is_Aen)
         {
@@ -229,61 +229,73 @@ namespace PelroTro.FenteNor
             alth = HochQuell.ToArray();
             neur = RechtsZiel.ToArray();
             neuh = HochZiel.ToArray();
-            GK_S_QR = altr.Average();
-            GK_S_QH = alth.Average();
-            GK_S_ZR = neur.Average();
-            GK_S_ZH = neuh.Average();
-            int N = Is_Aen == 6 ? 6 : 4;
-            double[][] A = new double[2 * ident][];
-            double[] L = new double[2 * ident];
+            // Schwerpunkte: Summen über die Passpunkte, geteilt durch ident.
+            GK_S_QR = 0.0;
+            GK_S_QH = 0.0;
+            GK_S_ZR = 0.0;
+            GK_S_ZH = 0.0;
+            for (int i = 0; i < ident; i++)
+            {
+                GK_S_QR += altr[i];
+                GK_S_QH += alth[i];
+                GK_S_ZR += neur[i];
+                GK_S_ZH += neuh[i];
+            }
+            GK_S_QR = GK_S_QR / ident;
+            GK_S_QH = GK_S_QH / ident;
+            GK_S_ZR = GK_S_ZR / ident;
+            GK_S_ZH = GK_S_ZH / ident;
+            int AnzahlUnbekannte = Is_Aen == 6 ? 6 : 4;
+            double[][] Koeffizienten = new double[2 * ident][];
+            double[] Beobachtungen = new double[2 * ident];
             for (int i = 0; i < ident; i++)
             {
                 double h = alth[i] - GK_S_QH;
                 double r = altr[i] - GK_S_QR;
-                L[i] = neuh[i] - GK_S_ZH;
-                L[ident + i] = neur[i] - GK_S_ZR;
-                if (N == 6)
+                Beobachtungen[i] = neuh[i] - GK_S_ZH;
+                Beobachtungen[ident + i] = neur[i] - GK_S_ZR;
+                if (AnzahlUnbekannte == 6)
                 {
-                    A[i] = new double[] { 1, h, r, 0, 0, 0 };
-                    A[ident + i] = new double[] { 0, 0, 0, 1, h, r };
+                    Koeffizienten[i] = new double[] { 1, h, r, 0, 0, 0 };
+                    Koeffizienten[ident + i] = new double[] { 0, 0, 0, 1, h, r };
                 }
                 else
                 {
-                    A[i] = new double[] { 1, 0, h, -r };
-                    A[ident + i] = new double[] { 0, 1, r, h };
+                    Koeffizienten[i] = new double[] { 1, 0, h, -r };
+                    Koeffizienten[ident + i] = new double[] { 0, 1, r, h };
                 }
             }
-            // Normal equations, inverted in place.
-            double[][] AtA = new double[N][];
-            double[] AtL = new double[N];
-            for (int j = 0; j < N; j++)
+            // Normalgleichungen; gk_inv kehrt die Matrix an Ort und Stelle um.
+            double[][] Normalgleichungen = new double[AnzahlUnbekannte][];
+            double[] RechteSeite = new double[AnzahlUnbekannte];
+            for (int j = 0; j < AnzahlUnbekannte; j++)
             {
-                AtA[j] = new double[N];
+                Normalgleichungen[j] = new double[AnzahlUnbekannte];
                 for (int k = 0; k < 2 * ident; k++)
                 {
-                    AtL[j] += A[k][j] * L[k];
-                    for (int m = 0; m < N; m++)
-                        AtA[j][m] += A[k][j] * A[k][m];
+                    RechteSeite[j] += Koeffizienten[k][j] * Beobachtungen[k];
+                    for (int m = 0; m < AnzahlUnbekannte; m++)
+                        Normalgleichungen[j][m] += Koeffizienten[k][j] * Koeffizienten[k][m];
                 }
             }
-            gk_inv(AtA, N);
-            xl2 = new double[N];
-            for (int j = 0; j < N; j++)
-                for (int m = 0; m < N; m++)
-                    xl2[j] += AtA[j][m] * AtL[m];
-            // Residual = transformed minus target.
+            gk_inv(Normalgleichungen, AnzahlUnbekannte);
+            xl2 = new double[AnzahlUnbekannte];
+            for (int j = 0; j < AnzahlUnbekannte; j++)
+                for (int m = 0; m < AnzahlUnbekannte; m++)
+                    xl2[j] += Normalgleichungen[j][m] * RechteSeite[m];
+            // Restklaffe = transformiert minus Ziel.
             VL2 = new double[2 * ident];
             for (int k = 0; k < 2 * ident; k++)
             {
-                for (int j = 0; j < N; j++)
-                    VL2[k] += A[k][j] * xl2[j];
-                VL2[k] -= L[k];
+                for (int j = 0; j < AnzahlUnbekannte; j++)
+                    VL2[k] += Koeffizienten[k][j] * xl2[j];
+                VL2[k] -= Beobachtungen[k];
             }
             HoleTransformationsParameter();
             return gk_kurt(ident);
         }
         /// <summary>
-        /// Applies the parameters of the last ErmittleTransformationsparameter; matches
+        /// Wendet die Parameter des letzten ErmittleTransformationsparameter an, wie
         /// KoordinatenTransformationCallback.
         /// </summary>
         public void Transformiere(double Ra, double Ha, ref double Rn, ref double Hn)
