@@ -35,6 +35,7 @@ namespace CsvNachNasErh.Tests
         public void MakeGrundrissSchreiber_ZeichnetFlurstückMitBlockUndFlächen()
         {
             Optionen.Eigentümerangaben = true;
+            Optionen.NurPunkteMitKartendarstellung = false;
 
             Fabrik.MakeGrundrissSchreiber(Shell, Optionen, Bestand).DoIt();
 
@@ -58,16 +59,23 @@ namespace CsvNachNasErh.Tests
             Assert.That(Layer["31_AX_Gebaeude_1000__2505"][6].Single(), Is.EqualTo("Strich"));
             Assert.That(Elemente(Datei, "LTYPE").Select(T => T[2].Single()), Has.Member("Strich"));
             Assert.That(File.ReadAllText(Path.Combine(Verzeichnis, "Bestand.DXF_Protokoll.html")), Does.Contain("<p>Flst_Nummer</p>"));
+
+            // The Grenzpunkt at its Punktort as the demo switch rounds it, with its number beside it.
+            var Punkt = Elemente(Datei, "CIRCLE").Single();
+            Assert.That(new[] { Punkt[8].Single(), Punkt[10].Single(), Punkt[20].Single() }, Is.EqualTo(new[] { "11_AX_Grenzpunkt", "349678.0", "5530670.0" }));
+            Assert.That(Elemente(Datei, "TEXT").Where(T => T[8].Single() == "11_AX_Grenzpunkt").Select(T => T[1].Single()), Is.EqualTo(new[] { "324655669001802" }));
         }
 
         [Test]
         public void MakeGrundrissSchreiber_ThemaLageplan()
         {
             Optionen.ThemaLageplan = true;
+            Bestand.VermessungspunktePKN["324655669001802"].AllePunktorte.Values.Single().MitKartendarstellung = false;
 
             Fabrik.MakeGrundrissSchreiber(Shell, Optionen, Bestand).DoIt();
 
-            Assert.That(File.Exists(Path.Combine(Verzeichnis, "Bestand.Lageplan_2007.dxf")), Is.True);
+            // The theme takes only points shown on the map.
+            Assert.That(Elemente("Bestand.Lageplan_2007.dxf", "CIRCLE"), Is.Empty);
         }
 
         [Test]

@@ -100,7 +100,10 @@ namespace PelroTro.FenteNor
         /// Zeichnet Flurstücke, Gebäude und tatsächliche Nutzungen, deren Objektart das Thema
         /// enthält: jede Fläche mit ihrer Signatur, zu jedem Flurstück je Präsentationstext den
         /// Block mit seinen Attributen, zu jeder Nutzung den Nutzungsblock; danach die
-        /// gesammelten Umringslinien. Was an einem Objekt scheitert, kommt ins Protokoll.
+        /// Vermessungspunkte des Themas als Kreis an ihrem Punktort im Standardsystem, mit der
+        /// Punktkennung daneben, wo das Thema Punktnummern will, und, wo es nur Punkte mit
+        /// Kartendarstellung will, nur solche; zuletzt die gesammelten Umringslinien. Was an einem
+        /// Objekt scheitert, kommt ins Protokoll.
         /// </summary>
         public void Zeichne(IAX_Bestandsdatenauszug oBestand, Ausgabethema Thema, ALKIS_SignaturDefinitionen SigDefs, double Maßstab, DXFLogDokument Protokoll)
         {
@@ -129,6 +132,20 @@ namespace PelroTro.FenteNor
                         Protokoll.Fehlermeldung = Objekt.id + ": " + e.Message;
                     }
                 }
+            }
+            foreach (IAX_Punkte Punkt in oBestand.Vermessungspunkte.Values)
+            {
+                if (!Thema.EnthältObjektArt(Punkt) || !Punkt.SetzeCrs(oBestand.StandardKoordinatenSystem))
+                    continue;
+                if (Thema.NurPunkteMitKartendarstellung && !Punkt.AktuellerPunktort.MitKartendarstellung)
+                    continue;
+                // Ein Kreis von 1 mm Durchmesser im Kartenmaßstab.
+                double Radius = 0.5 * Maßstab;
+                FM_AC_Triple Ort = new FM_AC_Triple(Punkt.AktuellerPunktort.Rechts, Punkt.AktuellerPunktort.Hoch);
+                Zeichnung.SetActiveLayer(((AA_Objekt)Punkt).LayerRing);
+                Zeichnung.ModelSpace.AddCircle(Ort, Radius);
+                if (Thema.AktuelleObjektart.MitPunktnummern && Punkt.punktkennung != null)
+                    Zeichnung.ModelSpace.AddText(Punkt.punktkennung.Text, new FM_AC_Triple(Ort.Rechts + Radius, Ort.Hoch + Radius), Zeichnung.ActiveTextStyle.Height * Maßstab);
             }
             foreach (ACLinieMitZusatzInformationen Linie in Linien.Values)
             {

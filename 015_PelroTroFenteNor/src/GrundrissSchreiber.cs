@@ -6,8 +6,9 @@ namespace PelroTro.FenteNor
 {
     /// <summary>
     /// Schreibt den Bestand als Grundriss: für das gewählte Thema je gewählte AutoCAD-Version eine
-    /// DXF-Datei mit Flurstücken, Gebäuden und Nutzungen samt Blöcken und Signaturen, dazu ein
-    /// HTML-Protokoll der Zeichnungen; zum Schluss die Meldung, dass die Ausgabe beendet ist.
+    /// DXF-Datei mit Flurstücken, Gebäuden und Nutzungen samt Blöcken und Signaturen und mit den
+    /// Vermessungspunkten, dazu ein HTML-Protokoll der Zeichnungen. Die Meldung, dass die Ausgabe
+    /// beendet ist, zeigt der Aufrufer (MakeDXF_Ausgabe_Beendet der Fabrik).
     /// </summary>
     public sealed class GrundrissSchreiber : IGrundrissSchreiber
     {
@@ -45,7 +46,6 @@ namespace PelroTro.FenteNor
                 Mediator.SchreibeStatusZeile("DXF geschrieben: " + Datei);
             }
             File.WriteAllText(Protokoll.DateiName, Protokoll.ToString(), Encoding.Default);
-            new DXF_Ausgabe_Beendet("DXF Ausgabe", "Beendet", 3000).ShowDialog();
         }
     }
 
