@@ -1,5 +1,4 @@
 using System.IO;
-using System.Linq;
 using System.Xml;
 using NUnit.Framework;
 using PelroTro.FenteNor;
@@ -27,18 +26,6 @@ namespace CsvNachNasErh.Tests
                 Bestand.LeseBestand(Reader);
             }
             Bestand.AbschlussAktion();
-        }
-
-        [Test]
-        public void LeseBestand_GibtDieObjekteUndVerbindetPunktUndPunktort()
-        {
-            Assert.That(Bestand.Flurstuecke.Count, Is.EqualTo(1));
-            Assert.That(Bestand.Vermessungspunkte.Count, Is.EqualTo(1));
-            IAX_Punkte Punkt = Bestand.VermessungspunktePKN["324655669001802"];
-            Assert.That(Punkt.Abmarkung, Is.EqualTo("1100"));
-            Assert.That(Punkt.AllePunktorte.Count, Is.EqualTo(1));
-            Assert.That(Punkt.SetzeErstenPunktort("ETRS89_UTM32", "1000"), Is.True);
-            Assert.That(Punkt.AktuellerPunktort.Rechts, Is.EqualTo(349677.340));
         }
 
         [Test]

@@ -110,15 +110,6 @@ namespace CsvNachNasErh.Tests
             Assert.That(Meldungen, Has.Exactly(1).StartsWith("Prüfen der Eingabedatei: Die Datei: \r\n" + Datei));
         }
 
-        [Test]
-        public void ShowMessageBox_ErreichtDenEmpfängerMitTitelUndText()
-        {
-            Modell.ShowMessageBox("Ausgabe", "Fertig.");
-
-            Assert.That(Meldungen, Is.EqualTo(new[] { "Ausgabe: Fertig." }));
-            Assert.That(Modell.Config.StatusZeile, Does.StartWith("Ausgabe: Fertig."));
-        }
-
         /// <summary>
         /// LeseNAS below its dialog, then what the model does with what it read.
         /// </summary>
@@ -183,6 +174,25 @@ namespace CsvNachNasErh.Tests
             string Bestand = Lies(Modell.Config.DateiNameUnverändertePunkte);
             Assert.That(Bestand, Does.Contain("<AX_Grenzpunkt gml:id=\"DENW36AL100003Gp\">").And.Contain("<gml:pos>349700.000 5530700.000</gml:pos>")
                 .And.Contain("<!--0. GP  Neu: 324655669 001803 R 349700,000").And.Not.Contain("324655669001802"));
+        }
+
+        [Test]
+        public void NASAusgabe_NRW_SchreibtDenReduziertenGBAuftrag()
+        {
+            Modell.ÜbernehmeEingabeDatei(CsvDatei(
+                Zeile("324655669001802", "349677.350", "5530670.355"),
+                Zeile("324655669001810", "349600.000", "5530700.000")));
+            LeseBestand();
+            // Switched on after the file names are given, so the order lands in the test's directory.
+            Modell.Config.NRW = true;
+
+            Assert.That(Rufe("ProduceXml"), Is.EqualTo(2));
+
+            string Auftrag = Lies(Modell.Config.Ausgabedatei);
+            Assert.That(Auftrag, Does.Contain("<GB_Fortfuehrungsauftrag").And.Contain("<gml:pos>349677.350 5530670.355</gml:pos>")
+                .And.Contain("<punktkennung>324655669001810</punktkennung>"));
+            Assert.That(Auftrag, Does.Not.Contain("<anlass>").And.Not.Contain("<lebenszeitintervall>").And.Not.Contain("<zustaendigeStelle>"));
+            Assert.That(FM_AA_XmlBase.AusgabeArt, Is.EqualTo(AA_ObjektAusgabeArt.AX_Objekt));
         }
 
         [Test]

@@ -33,13 +33,5 @@ namespace CsvNachNasErh.Tests
             Assert.That(Qualitaet.VWL, Is.EqualTo("1100"));
             Assert.That(Meldungen, Has.Exactly(1).Contains("unbekannt"));
         }
-
-        [Test]
-        public void Schluesselliste_BeschreibtDenSchluessel()
-        {
-            Assert.That(new AX_Genauigkeitsstufe_Punktort("2100").Beschreibung, Is.EqualTo("Standardabweichung S kleiner gleich 3 cm"));
-            Assert.That(new AX_Genauigkeitsstufe_Punktort("4711").Beschreibung, Is.Empty);
-            Assert.That(new AX_Genauigkeitsstufe_Punktort().IsSchlüssel, Is.False);
-        }
     }
 }

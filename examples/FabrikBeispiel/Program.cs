@@ -15,7 +15,8 @@ namespace FabrikBeispiel
         public IGCRNASApplication GCRNASApplication { get; set; }
         public IAX_Bestandsdatenauszug Bestand { get; set; }
         public StringCollection MaßstabListe { get { return new StringCollection { "250", "500", "1000" }; } }
-        public string NameDesErstenGechecktenKoordinatensystems { get { return null; } }
+        // Wie in der Liste der Shell angehakt: das erste System des Bestands neben seinem Standardsystem.
+        public string NameDesErstenGechecktenKoordinatensystems { get { return Bestand.NamenDerKoordinatensysteme.Find(Name => Name != Bestand.StandardKoordinatenSystem); } }
 
         public string Ermittlepasswort(string FileName) { return ""; }
         public void SchreibeStatusZeile1(string Message) { }
@@ -41,7 +42,6 @@ namespace FabrikBeispiel
         [STAThread]
         private static int Main()
         {
-            NortaZa.XanaDu = false;
             var Fabrik = new GCRNAS_Basistool_ClassFactory.GCRNAS_Basistool_ClassFactory();
             KonsolenShell Shell = new KonsolenShell();
             IDXFAusgabeOptionen Optionen = new DXFAusgabeOptionen();
@@ -55,6 +55,7 @@ namespace FabrikBeispiel
             Shell.Bestand = Leser.Bestand;
             Console.WriteLine("Bestand gelesen: " + Optionen.DateiNameOhneEndung);
             Optionen.VorgabeDateinamen = true;
+            Optionen.CheckedKoordinatensysteme = Shell.NameDesErstenGechecktenKoordinatensystems == null ? 0 : 1;
             Optionen.Eigentümerangaben = true;
             Optionen.PunktDateitypen.AddRange(new[] { "nrwtxt", "nrwcsv", "GSI16", "Einfach", "LiPuLi", "ALKIS" });
             Optionen.EigentümerDateitypen.AddRange(new[] { "Html", "HtmlMiniGis", "Text", "Tabelle", "Hausnummern" });
