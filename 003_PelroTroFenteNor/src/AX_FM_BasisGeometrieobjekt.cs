@@ -79,27 +79,6 @@ namespace PelroTro.FenteNor
 		/// <param name="Item"></param>
 		/// <param name="ClipPolygons"></param>
 		/// <returns></returns>
-		/// <summary>
-		/// Like the overload with ClipPolygons; the parts of Item inside this object are left in
-		/// Item.dientZurDarstellung, numbered by Index (empty when they do not overlap).
-		/// </summary>
-		public bool Overlaps(AX_FM_BasisGeometrieobjekt Item)
-		{
-			SimplePolygon[] ClipPolygons = new SimplePolygon[0];
-			bool Overlaps = this.Overlaps(Item, ref ClipPolygons);
-			if (!Overlaps)
-				ClipPolygons = new SimplePolygon[0];
-			for (int i = 0; i < ClipPolygons.Length; i++)
-				ClipPolygons[i].Index = i;
-			Item.dientZurDarstellung = ClipPolygons;
-			return Overlaps;
-		}
-
-		/// <summary>
-		/// The parts of this object that lie in the object last compared with Overlaps(Item).
-		/// </summary>
-		public SimplePolygon[] dientZurDarstellung { get; set; }
-
 		public bool Overlaps(AX_FM_BasisGeometrieobjekt Item, ref SimplePolygon[] ClipPolygons)
 		{
 			// The bounding boxes are checked first as a cheap filter. After that, only the
@@ -164,6 +143,27 @@ namespace PelroTro.FenteNor
 
 			return Overlaps;
 		}
+
+		/// <summary>
+		/// Like the overload with ClipPolygons; the parts of Item inside this object are left in
+		/// Item.dientZurDarstellung, numbered by Index (empty when they do not overlap).
+		/// </summary>
+		public bool Overlaps(AX_FM_BasisGeometrieobjekt Item)
+		{
+			SimplePolygon[] ClipPolygons = new SimplePolygon[0];
+			bool Overlaps = this.Overlaps(Item, ref ClipPolygons);
+			if (!Overlaps)
+				ClipPolygons = new SimplePolygon[0];
+			for (int i = 0; i < ClipPolygons.Length; i++)
+				ClipPolygons[i].Index = i;
+			Item.dientZurDarstellung = ClipPolygons;
+			return Overlaps;
+		}
+
+		/// <summary>
+		/// The parts of this object that lie in the object last compared with Overlaps(Item).
+		/// </summary>
+		public SimplePolygon[] dientZurDarstellung { get; set; }
 
 		private Iadv_Position _Position;
 		public Iadv_Position Position

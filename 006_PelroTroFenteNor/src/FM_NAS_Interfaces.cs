@@ -26,11 +26,6 @@ namespace FM_NAS_Interfaces
     {
         public FM_AttributTypeAttribute(string AttributTyp, string XmlBezeichnung)
         {
-            this.AttributTyp = AttributTyp;
-            this.XmlBezeichnung = XmlBezeichnung;
         }
-
-        public string AttributTyp { get; private set; }
-        public string XmlBezeichnung { get; private set; }
     }
 }

@@ -21,7 +21,7 @@ namespace PelroTro.FenteNor
             switch (xmlNN.LocalName)
             {
                 case "skizzenname": skizzenname = new FM_NAS_StringAttribut(xmlNN, "SSK"); _AlleAttribute.Add(skizzenname); break;
-                case "skizzenart": skizzenart = new FM_NAS_StringAttribut(xmlNN, "SSK"); _AlleAttribute.Add(skizzenart); break;
+                case "skizzenart": skizzenart = new FM_NAS_StringAttribut(xmlNN, "SKA"); _AlleAttribute.Add(skizzenart); break;
                 case "bemerkungen": bemerkungen = new FM_NAS_StringAttribut(xmlNN, "BBE"); _AlleAttribute.Add(bemerkungen); break;
                 default: base.AnalyseXML(xmlNN); break;
             }
