@@ -200,7 +200,7 @@ namespace PelroTro.FenteNor
         /// <param name="xml_out"></param>
         internal override void Write_XML_Extra(StringBuilder xml_out, String tabs)
         {
-            if (schriftinhalt != null) xml_out.AppendLine(tabs + "<schriftinhalt>" + schriftinhalt + "</schriftinhalt>");
+            if (schriftinhalt != null) xml_out.AppendLine(tabs + "<schriftinhalt>" + System.Security.SecurityElement.Escape(schriftinhalt) + "</schriftinhalt>");
             // fontSperrung is always written, 0 included. skalierung is written only when above 0,
             // and the two alignments only when not null.
             xml_out.AppendLine(tabs + "<fontSperrung>" + FMS.VM_NulEli2(gml_.strP(fontSperrung, 12, 7)).Trim() + "</fontSperrung>");
