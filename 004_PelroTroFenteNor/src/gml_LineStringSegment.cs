@@ -119,15 +119,18 @@ namespace PelroTro.FenteNor
         {
             xml_out.AppendLine(tabs + "<gml:LineStringSegment>");
 
-            // Writes the start and end of the first piece as two pos elements.
+            // Writes the start of the first piece and the end of every piece as pos elements.
             if(WarPos)
             {
                 xml_out.Append(tabs + "\t<gml:pos>");
                 xml_out.Append(gml_.Koord2String(LineString[0].StartPunkt.Rechts, LineString[0].StartPunkt.Hoch));
                 xml_out.AppendLine("</gml:pos>");
-                xml_out.Append(tabs + "\t<gml:pos>");
-                xml_out.Append(gml_.Koord2String(LineString[0].EndPunkt.Rechts, LineString[0].EndPunkt.Hoch));
-                xml_out.AppendLine("</gml:pos>");
+                for (int j = 0; j <= LineString.Count - 1; j++)
+                {
+                    xml_out.Append(tabs + "\t<gml:pos>");
+                    xml_out.Append(gml_.Koord2String(LineString[j].EndPunkt.Rechts, LineString[j].EndPunkt.Hoch));
+                    xml_out.AppendLine("</gml:pos>");
+                }
             }
             else
             {
