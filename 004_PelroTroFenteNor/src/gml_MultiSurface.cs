@@ -77,14 +77,13 @@ namespace PelroTro.FenteNor
                     // is never reset, so one surfaceMembers element makes the whole object write
                     // in plural form.
                     IsSurfaceMembers = true;
-                    while ((xmlR.LocalName != "Surface") & (!xmlR.EOF))
-                        xmlR.Read();
-                    // Only the first Surface inside surfaceMembers is added. The loop below then
-                    // skips to the closing surfaceMembers tag, so any later Surface in the same
-                    // wrapper is passed over.
-                    surfaceMember.Add(new gml_Surface(xmlR));
-                    while ((xmlR.LocalName != "surfaceMembers") & (!xmlR.EOF))
-                        xmlR.Read();
+                    // Every Surface inside surfaceMembers is added in document order until the
+                    // closing surfaceMembers tag is reached.
+                    while (xmlR.Read() & !((xmlR.NodeType == XmlNodeType.EndElement) & (xmlR.LocalName == "surfaceMembers")))
+                    {
+                        if ((xmlR.NodeType == XmlNodeType.Element) & (xmlR.LocalName == "Surface"))
+                            surfaceMember.Add(new gml_Surface(xmlR));
+                    }
                     xmlR.Read();
                     break;
                 default:
