@@ -270,7 +270,9 @@ namespace PelroTro.FenteNor
             [Test]
             public void Reader_WriteXml_Constructed()
             {
-                GetEingabe_pos();
+                Zeile1_Output = "<gml:boundedBy>\r\n";
+                Eingabe = GetEingabe_pos();
+                xml_out = new StringBuilder();
                 gml_boundedBy = new gml_boundedBy("ETRS89_UTM32");
                 gml_boundedBy.Envelope.Links = 391114.430;
                 gml_boundedBy.Envelope.Unten = 5787553.404;
