@@ -26,12 +26,15 @@ namespace PelroTro.FenteNor
         /// <param name="xmlR">XML-Reader</param>
         public override void AnalyseXML(XmlReader xmlR)
         {
-            // Only a nested Curve is read. Any other child, including a CompositeCurve, goes to
+            // A nested Curve or CompositeCurve is read. Any other child goes to
             // the base handler.
             switch (xmlR.LocalName)
             {
                 case "Curve":
                     Curve = new gml_Curve(xmlR);
+                    break;
+                case "CompositeCurve":
+                    CompositeCurve = new gml_CompositeCurve(xmlR);
                     break;
                 default:
                     base.AnalyseXML(xmlR);
@@ -46,10 +49,14 @@ namespace PelroTro.FenteNor
         public void Write_XML(StringBuilder xml_out, string tabs)
         {
             xml_out.AppendLine(tabs + "<gml:" + "curveMember" + ">");
-            // A member without a Curve is written as empty start and end tags.
+            // A member without a Curve or CompositeCurve is written as empty start and end tags.
             if (Curve != null)
             {
                 Curve.Write_XML(xml_out, tabs + "\t");
+            }
+            if (CompositeCurve != null)
+            {
+                CompositeCurve.Write_XML(xml_out, tabs + "\t");
             }
             xml_out.AppendLine(tabs + "</gml:" + "curveMember" + ">");
         }
