@@ -19,13 +19,14 @@ namespace PelroTro.FenteNor
 
         public gml_patches()
         {
+            tagName = "patches";
             PolygonPatch = new gml_PolygonPatch();
         }
 
         public gml_patches(XmlReader xmlR)
         {
-            // tagName is only set here. The parameterless constructor leaves it null, which
-            // Write_XML writes as an empty element name.
+            // tagName is set here from the element read. The parameterless constructor sets it
+            // to patches.
             tagName = xmlR.LocalName;
             switch (tagName)
             {
