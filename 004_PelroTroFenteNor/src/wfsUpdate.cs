@@ -148,7 +148,7 @@ namespace PelroTro.FenteNor
         {
             // The node is created in the current document; getInitXmlNode must have run first or
             // xmlDocument is null.
-            XmlNode newXmlNode = xmlDocument.CreateNode("element", Name, "");
+            XmlNode newXmlNode = xmlDocument.CreateNode("element", Name.Substring(Name.IndexOf(':') + 1), "");
             xmlNode.AppendChild(newXmlNode);
             return newXmlNode;
         }
