@@ -205,8 +205,8 @@ public override void Write_XML(StringBuilder xml_out)
 		// Child order here is name, function, state; keep it if the output must match the schema
 		// sequence.
 		if ( this.name!= null ) {
-		    // The name is written as read, without escaping XML special characters.
-		    xml_out.AppendLine("\t" + "<adv:name>" + this.name + "</adv:name>");
+		    // The name is written with XML special characters escaped.
+		    xml_out.AppendLine("\t" + "<adv:name>" + System.Security.SecurityElement.Escape(this.name) + "</adv:name>");
 		}
 
 		if ( this.funktion!= null ) {
