@@ -196,7 +196,7 @@ public override void Write_XML(StringBuilder xml_out)
 		}
 
 		if ( this.name!= null ) {
-		    xml_out.AppendLine("\t" + "<adv:name>" + this.name + "</adv:name>");
+		    xml_out.AppendLine("\t" + "<adv:name>" + System.Security.SecurityElement.Escape(this.name) + "</adv:name>");
 		}
 
 		if ( this.funktion!= null ) {
