@@ -115,8 +115,8 @@ public override void Write_XML(StringBuilder xml_out)
 		base.Write_XML(xml_out);
 
 		if ( this.name!= null ) {
-		    // The name is written unescaped, the same as in cemetery and woodland.
-		    xml_out.AppendLine("\t" + "<adv:name>" + this.name + "</adv:name>");
+		    // The name is written with XML special characters escaped.
+		    xml_out.AppendLine("\t" + "<adv:name>" + System.Security.SecurityElement.Escape(this.name) + "</adv:name>");
 		}
 
 		xml_out.AppendLine("</adv:AX_Heide>");
