@@ -42,7 +42,7 @@ namespace PelroTro.FenteNor {
 					this._AlleAttribute.Add(this.funktion);
 					break;
 				case "name":
-					// InnerText is stored as read. Write_XML writes it back the same way.
+					// InnerText is stored as read. Write_XML escapes it when writing it back.
 					this.name = xmlNN.InnerText;
 					break;
 				case "foerdergut":
@@ -522,7 +522,7 @@ namespace PelroTro.FenteNor {
 			xml_out.AppendLine("<adv:AX_IndustrieUndGewerbeflaeche gml:id=\""+this.id+"\">");
 			base.Write_XML(xml_out);
 			if(this.funktion!=null) this.funktion.Write_XML(xml_out);
-			if(this.name!=null) xml_out.AppendLine("\t<adv:name>"+this.name+"</adv:name>");
+			if(this.name!=null) xml_out.AppendLine("\t<adv:name>"+System.Security.SecurityElement.Escape(this.name)+"</adv:name>");
 			if(this.foerdergut!=null) this.foerdergut.Write_XML(xml_out);
 			if(this.lagergut!=null) this.lagergut.Write_XML(xml_out);
 			if(this.primaerenergie!=null) this.primaerenergie.Write_XML(xml_out);
