@@ -112,9 +112,9 @@ namespace PelroTro.FenteNor
 			base.Write_XML(xml_out);
 
 			if (this.name != null) {
-				// The text is written without XML escaping, so a name containing "<" or "&" gives
-				// invalid output.
-				xml_out.AppendLine("\t<adv:name>" + this.name + "</adv:name>");
+				// The text is written with XML escaping, so a name containing "<" or "&" stays
+				// valid output.
+				xml_out.AppendLine("\t<adv:name>" + System.Security.SecurityElement.Escape(this.name) + "</adv:name>");
 			}
 
 			xml_out.AppendLine("</adv:AX_Moor>");
