@@ -61,7 +61,7 @@ namespace PelroTro.FenteNor
 					funktion = new AX_Funktion_SportFreizeitUndErholungsflaeche(xmlNN, "FKT");
 					break;
 				case "name":
-					// Stores the inner text as-is; it is written back unescaped in Write_XML.
+					// Stores the inner text as-is; it is escaped when written back in Write_XML.
 					name = xmlNN.InnerText;
 					break;
 				case "zustand":
@@ -328,9 +328,8 @@ namespace PelroTro.FenteNor
             xml_out.AppendLine(@"<adv:AX_SportFreizeitUndErholungsflaeche gml:id=""" + id + @""">");
             base.Write_XML(xml_out);
             if (funktion != null) funktion.Write_XML(xml_out);
-            // The name is inserted verbatim, so any markup characters it contains go into the
-            // output without escaping.
-            if (name != null) xml_out.AppendLine(@"	<adv:name>" + name + @"</adv:name>");
+            // Markup characters in the name are escaped before it is written to the output.
+            if (name != null) xml_out.AppendLine(@"	<adv:name>" + System.Security.SecurityElement.Escape(name) + @"</adv:name>");
             if (zustand != null) zustand.Write_XML(xml_out);
 
             xml_out.AppendLine(@"</adv:AX_SportFreizeitUndErholungsflaeche>");
