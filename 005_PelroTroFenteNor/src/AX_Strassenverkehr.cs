@@ -324,12 +324,12 @@ namespace PelroTro.FenteNor
             get
             {
                 FM_ALKIS_SignaturNummern SIG = new FM_ALKIS_SignaturNummern();
-                // When a state is present, only the line symbol is set here, with 2516 for "Im
-                // Bau" (4000) and 2515 for anything else. The area symbol is then set only by the
-                // function checks below.
+                // When a state is present, the default area symbol 1702 is set here, and the line
+                // symbol is 2516 for "Im Bau" (4000) and 2515 for anything else.
                 if (zustand != null)
                 {
                     String ZUS = zustand.Schlüssel;
+                    SIG.FlächenSignaturName = "1702";
 
                     // Im Bau
                     if (ZUS == "4000")
@@ -350,8 +350,7 @@ namespace PelroTro.FenteNor
                 }
 
                 // These checks run after the state has been handled, so a function-based area
-                // symbol replaces the 1702 default. With a state and a function key other than
-                // 2312, 2313 or 5130, no area symbol is set at all.
+                // symbol replaces the 1702 default.
                 if (funktion != null)
                 {
                     String FKT = funktion.Schlüssel;
