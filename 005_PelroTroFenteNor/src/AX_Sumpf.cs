@@ -161,9 +161,8 @@ namespace PelroTro.FenteNor
             base.Write_XML(xml_out);
             if (name != null)
             {
-                // The name is written with a tab indent and inserted as it stands, without XML
-                // escaping.
-                xml_out.AppendLine("\t<adv:name>" + name + "</adv:name>");
+                // The name is written with a tab indent and inserted with XML escaping.
+                xml_out.AppendLine("\t<adv:name>" + System.Security.SecurityElement.Escape(name) + "</adv:name>");
             }
             xml_out.AppendLine("</adv:AX_Sumpf>");
         }
