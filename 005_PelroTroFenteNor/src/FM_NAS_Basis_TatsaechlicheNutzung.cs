@@ -205,7 +205,7 @@ namespace PelroTro.FenteNor
         /// <summary>
         /// Child elements are written in the order artDerBebauung, name, funktion, zustand. Here
         /// they are written as raw key text rather than through the attribute's own Write_XML. Name
-        /// goes out as InnerText without escaping XML characters.
+        /// goes out with XML special characters escaped.
         /// </summary>
         public override void Write_XML(StringBuilder xml_out)
         {
@@ -218,7 +218,7 @@ namespace PelroTro.FenteNor
             }
             if (name != null)
             {
-                xml_out.AppendLine("\t<adv:name>" +  name + "</adv:name>");
+                xml_out.AppendLine("\t<adv:name>" +  System.Security.SecurityElement.Escape(name) + "</adv:name>");
             }
 
             if (funktion != null)
