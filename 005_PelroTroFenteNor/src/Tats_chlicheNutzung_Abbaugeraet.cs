@@ -212,12 +212,12 @@ namespace PelroTro.FenteNor
 
         public override void Write_XML(System.Text.StringBuilder xml_out)
         {
-            // The id is concatenated without escaping, and so is the name below. The element order
+            // The id is concatenated without escaping; the name below is escaped. The element order
             // written is: base content, name, abbaugut, zustand.
             xml_out.AppendLine("<adv:" + "AX_TagebauGrubeSteinbruch" + " gml:id=\"" + this.id + "\">");
             base.Write_XML(xml_out);
 
-            if (name != null) { xml_out.AppendLine("\t<adv:name>" + name + "</adv:name>"); }
+            if (name != null) { xml_out.AppendLine("\t<adv:name>" + System.Security.SecurityElement.Escape(name) + "</adv:name>"); }
 
             if (abbaugut != null) { abbaugut.Write_XML(xml_out); }
 
