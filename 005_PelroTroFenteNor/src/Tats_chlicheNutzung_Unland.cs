@@ -181,7 +181,7 @@ namespace PelroTro.FenteNor
 
             if (funktion != null) { funktion.Write_XML(xml_out); }
 
-            if (name != null) { xml_out.AppendLine("\t<adv:name>" + name + "</adv:name>"); }
+            if (name != null) { xml_out.AppendLine("\t<adv:name>" + System.Security.SecurityElement.Escape(name) + "</adv:name>"); }
 
             if (oberflaechenmaterial != null) { oberflaechenmaterial.Write_XML(xml_out); }
 
