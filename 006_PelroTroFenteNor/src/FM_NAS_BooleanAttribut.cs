@@ -48,6 +48,7 @@ namespace PelroTro.FenteNor
         public FM_NAS_BooleanAttribut(bool Wert, string xmlBezeichnung, string KurzBezeichnung)
             : base(Wert.ToString(), xmlBezeichnung, KurzBezeichnung)
         {
+            this.Wert = Wert;
         }
 
         #region Properties
