@@ -89,6 +89,7 @@ namespace PelroTro.FenteNor
                 switch (xmlR.NodeType)
                 {
                     case XmlNodeType.Text:
+                    case XmlNodeType.CDATA:
                         {
                             try
                             {
@@ -129,8 +130,13 @@ namespace PelroTro.FenteNor
                     case XmlNodeType.Whitespace:
                         {
                             // Whitespace-only content is kept as Text.
-                            _Text = xmlR.ReadContentAsString();
-                            xmlR.Read();
+                            String ws = xmlR.ReadContentAsString();
+                            // Whitespace before a child element is not content; the reader stays on the child.
+                            if (xmlR.NodeType != XmlNodeType.Element)
+                            {
+                                _Text = ws;
+                                xmlR.Read();
+                            }
                         }
                         break;
 
@@ -160,7 +166,7 @@ namespace PelroTro.FenteNor
                         // ***** ACHTUNG !!
                         // Bei verschachtelten Attributen wird das Attribut des Gml-Namensraums
                         // als Wert beibehalten !
-                        _Text = xmlR.ReadContentAsString();
+                        _Text = xmlR.NodeType == XmlNodeType.Element ? xmlR.ReadElementContentAsString() : xmlR.ReadContentAsString();
                         // Reads on until a node named like the outer element, normally its end
                         // tag. The reader stops on that node, not past it.
                         while (xmlR.LocalName != decorator) 
