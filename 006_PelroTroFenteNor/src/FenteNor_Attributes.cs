@@ -570,11 +570,11 @@ namespace PelroTro.FenteNor
 			xml_out.AppendLine(tabs + "<AA_Fachdatenobjekt>");
 			if (uri != null)
 			{
-				xml_out.AppendLine(tabs + "	<uri>" + uri + "</uri>");
+				xml_out.AppendLine(tabs + "	<uri>" + System.Security.SecurityElement.Escape(uri) + "</uri>");
 			}
 			if (name != null)
 			{
-				xml_out.AppendLine(tabs + "	<name>" + name + "</name>");
+				xml_out.AppendLine(tabs + "	<name>" + System.Security.SecurityElement.Escape(name) + "</name>");
 			}
 			xml_out.AppendLine(tabs + "</AA_Fachdatenobjekt>");
 		}
