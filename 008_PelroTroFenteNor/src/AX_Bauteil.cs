@@ -289,8 +289,6 @@ namespace PelroTro.FenteNor
                     else if (slüssel == "9999")
                     {
                         retu.LinienSignaturName = "2507";
-                        // Sonstiges also gets point signature 3336, like Tiefgarage.
-                        retu.PunktSignaturName = "3336";
                         if (this.lageZurErdoberflaeche is not null)
                         {
                             if (this.lageZurErdoberflaeche.Schlüssel == "1400")
