@@ -108,12 +108,7 @@ namespace PelroTro.FenteNor
             }
             if (null != zustand)
             {
-                // The state key is appended here as a literal element, and then the state object
-                // writes its own XML right after.
-                xml_out.AppendLine("\t<adv:zustand>" + zustand.Schlüssel + "</adv:zustand>");
-            }
-            if (null != zustand)
-            {
+                // The state object writes its own XML element.
                 zustand.Write_XML(xml_out);
             }
         }
@@ -386,9 +381,8 @@ namespace PelroTro.FenteNor
                     }
                     else if (st == "4000")
                     {//Im Bau
-                        // This reads bauwerksfunktion without a null check, even though only
-                        // zustand was checked above.
-                        ret.Schriftinhalt = this.bauwerksfunktion.Beschreibung + " (im Bau)";
+                        // The function text is only prefixed when a function is present.
+                        ret.Schriftinhalt = (null != this.bauwerksfunktion ? this.bauwerksfunktion.Beschreibung + " " : "") + "(im Bau)";
                         ret.Signatur = "4070";
                     }
                 }
