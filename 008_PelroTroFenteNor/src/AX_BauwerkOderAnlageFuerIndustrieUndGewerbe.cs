@@ -219,7 +219,7 @@ namespace PelroTro.FenteNor
             // Musste hier notfalls eingefügt werden
             if (Art == "   ") { Art = "BWF"; }
             // A three-space Art has just been turned into "BWF", so both values reach this branch.
-            if (Art == "BWF")
+            if (Art == "BWF" && bauwerksfunktion != null)
             {
                 // Wegen der Höhe Festlegung der Signatur unabhängig von Positionsknoten
                 // Prüfung via Katalog/Attributwertliste auf korrekten KZ oft  nicht möglich !
@@ -313,7 +313,7 @@ namespace PelroTro.FenteNor
             }
             // This check is separate from the BWF branch. For this Art only key 1250 gets a
             // signature, the same one it gets under BWF.
-            if (Art == "Stahlgittermast (Leitung nicht dargestellt)")
+            if (Art == "Stahlgittermast (Leitung nicht dargestellt)" && bauwerksfunktion != null)
             {
                 string Fkt = bauwerksfunktion.Schlüssel;
                 switch (Fkt)
