@@ -363,6 +363,7 @@ namespace PelroTro.FenteNor
             string NodeName = xmlR.LocalName;
 
             int Zähler = 0;
+            bool SchonWeiter = false;
 
             if (NodeName == "AX_Bestandsdatenauszug" || NodeName == "AX_Fortfuehrungsauftrag" || NodeName == "GB_Fortfuehrungsauftrag" || NodeName == "AX_NutzerbezogeneBestandsdatenaktualisierung_NBA")
             {
@@ -370,7 +371,11 @@ namespace PelroTro.FenteNor
                 // root is read too.
                 while (!xmlR.EOF)
                 {
-                    xmlR.Read();
+                    if (!SchonWeiter)
+                    {
+                        xmlR.Read();
+                    }
+                    SchonWeiter = false;
                     Zähler++;
                     NodeName = xmlR.LocalName;
 
@@ -385,18 +390,23 @@ namespace PelroTro.FenteNor
                             // ReadInnerXml keeps any markup inside the element, not only its text,
                             // and leaves the reader after the element.
                             this.erlaeuterung.Text =  xmlR.ReadInnerXml();
+                            SchonWeiter = true;
                             break;
                         case "erfolgreich":
                             this.Erfolgreich = xmlR.ReadElementContentAsBoolean();
+                            SchonWeiter = true;
                             break;
                         case "antragsnummer":
                             this.Antragsnummer = xmlR.ReadElementContentAsString();
+                            SchonWeiter = true;
                             break;
                         case "auftragsnummer":
                             this.auftragsnummer = xmlR.ReadElementContentAsString();
+                            SchonWeiter = true;
                             break;
                         case "allgemeineAngaben":
                             this.allgemeineAngaben = new AX_K_Benutzungsergebnis(xmlR, "BEN");
+                            SchonWeiter = true;
                             break;
                         case "koordinatenangaben":
                             AA_Koordinatenreferenzsystemangaben temp = new AA_Koordinatenreferenzsystemangaben(xmlR, "CRS");
@@ -412,6 +422,7 @@ namespace PelroTro.FenteNor
                                 gml_.VorgabeKoordinatenSystem = temp.crs;
                                 NAS_Utility.ReportMessages("LeseBestand", LogEventType.Information, "Vorgabecrs: " + gml_.VorgabeKoordinatenSystem);
                             }
+                            SchonWeiter = true;
                             break;
                         case "enthaelt":
                             LeseEnthaelt(xmlR);
@@ -421,6 +432,7 @@ namespace PelroTro.FenteNor
                             break;
                         case "portionskennung":
                             Portionskennung = new AX_Portionskennung(xmlR, "PKG");
+                            SchonWeiter = true;
                             break;
                         // These header elements are accepted and ignored. Dropping a case here
                         // sends the element to the console as unhandled.
@@ -961,6 +973,8 @@ namespace PelroTro.FenteNor
             string NodeName = null;
             string LN1 = "NULL";
             string LN2 = "NULL";
+            int Tiefe = 0;
+            bool ObjektOffen = false;
 
             xmlR.Read(); // <wfs:Insert>, wenig schön
             while (xmlR.NodeType != XmlNodeType.Element && !xmlR.EOF)
@@ -972,6 +986,7 @@ namespace PelroTro.FenteNor
             {
                 try
                 {
+                    ObjektOffen = false;
                     // Reaching an EndElement means the enclosing element is finished. The reader
                     // is left on that end tag for the caller's loop to match.
                     if (xmlR.NodeType == XmlNodeType.EndElement)
@@ -986,6 +1001,8 @@ namespace PelroTro.FenteNor
                     }
                     
                     NodeName = xmlR.LocalName;
+                    Tiefe = xmlR.Depth;
+                    ObjektOffen = true;
                     // The reader table is checked before the node table, so a name in both tables
                     // is always read with the XmlReader handler.
                     if (JumpTableReader.ContainsKey(NodeName))
@@ -1011,6 +1028,7 @@ namespace PelroTro.FenteNor
                         // needed on this path. The element is loaded into its own XmlDocument
                         // because these handlers take an XmlNode.
                         doc.Load(new System.IO.StringReader(xmlR.ReadOuterXml()));
+                        ObjektOffen = false;
                         i(doc.FirstChild);
                         LN2 = LN1;
                         LN1 = NodeName;
@@ -1031,6 +1049,16 @@ namespace PelroTro.FenteNor
                 catch (Exception thr)
                 {
                     NAS_Utility.ReportUnbehandelteNAS_Tags("Fehler beim Lesen von:" + NodeName + "\r\n" + thr.ToString());
+                    if (ObjektOffen)
+                    {
+                        while (xmlR.Depth > Tiefe && xmlR.Read())
+                        {
+                        }
+                        if (xmlR.ReadState == ReadState.Interactive && xmlR.Depth == Tiefe)
+                        {
+                            xmlR.Skip();
+                        }
+                    }
                 }//end catch
             }//end while
         } //end LeseALKISObjekte(XmlReader xmlR)
@@ -3129,8 +3157,6 @@ namespace PelroTro.FenteNor
             }
 
             tempPunkt = null;
-            // tempPunkt carries over from the previous pass of the loop. It is still null when the
-            // first Punktort has an empty istTeilVon.
             foreach (AX_Punktort pktOrt in this.Punktorte.Values)
             {
                 if (pktOrt != null)
@@ -3144,7 +3170,7 @@ namespace PelroTro.FenteNor
                     else
                     {
                         tempKey = null;
-                        NAS_Utility.ReportUnbehandelteNAS_Tags("PELROTRO.FENTENOR.AX_BESTANDSDATENAUSZUG.VEREINIGEPUNKTE zum Punkt  PKZ" + tempPunkt.punktkennung.Text + " Kein PunktOrt " + tempPunkt.id);
+                        NAS_Utility.ReportUnbehandelteNAS_Tags("PELROTRO.FENTENOR.AX_BESTANDSDATENAUSZUG.VEREINIGEPUNKTE Punktort:ID " + pktOrt.id + " Kein Punkt");
                     }
                     if (tempKey != null)
                     {
