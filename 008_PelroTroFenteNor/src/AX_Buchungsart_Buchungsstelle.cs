@@ -66,9 +66,7 @@ namespace PelroTro.FenteNor
             Liste.Add("2404", "Aufgeteiltes anteiliges Recht, Körperschaft", "Hierbei wurde der Anteil an einem anteiligem Recht Körperschaft nochmals unterteilt. Es handelt sich um eine Buchungsart für das Fiktive Blatt.");
             Liste.Add("2405", "Aufgeteilter Anteil am Gebäudeeigentum", "Hierbei wurde der Anteil an einem Gebäudeeigentum nochmals unterteilt. Es handelt sich um eine Buchungsart für das Fiktive Blatt.");
             Liste.Add("2501", "Anteil am Wohnungs-/Teilerbbaurechtsanteil", "Hier wird der Anteil an dem Wohnungs-/Teilerbbaurechtsanteil im Grundbuch eingetragen.");
-            // Keys 2501 and 2502 carry the same short name and differ only in the description, so
-            // looking a key up by its short name cannot tell them apart.
-            Liste.Add("2502", "Anteil am Wohnungs-/Teilerbbaurechtsanteil", "Hier wird der Anteil an dem Wohnungs-/Teiluntererbbaurechtsanteil im Grundbuch eingetragen.");
+            Liste.Add("2502", "Anteil am Wohnungs-/Teiluntererbbaurechtsanteil", "Hier wird der Anteil an dem Wohnungs-/Teiluntererbbaurechtsanteil im Grundbuch eingetragen.");
             Liste.Add("2503", "Anteil am Erbbaurechtsanteil Par. 3 Abs. 4 GBO", "Hier wird der Anteil an dem Erbbaurechtsanteil im Grundbuch eingetragen.");
             Liste.Add("2504", "Anteil am anteiligen Recht, Körperschaft", "Hier wird der Anteil an dem anteiligen Recht Körperschaft im Grundbuch eingetragen.");
             Liste.Add("2505", "Anteil am Anteil zum Gebäudeeigentum", "Hier wird der Anteil an dem Anteil zum Gebäudeeigentum im Grundbuch eingetragen.");
