@@ -189,7 +189,7 @@ namespace PelroTro.FenteNor {
             Sig.Signatur = "3554";
           }
           else if (Schlüssel == "1410") {     //  Kilometerstein, -tafel		
-            Sig.Signatur = "3556";
+            Sig.Signatur = "3555";
           }
           else if (Schlüssel == "1420") {     //  Ortsdurchfahrtsstein		
             Sig.Signatur = "3556";
