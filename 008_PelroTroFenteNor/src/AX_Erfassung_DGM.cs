@@ -46,19 +46,19 @@ namespace PelroTro.FenteNor
 
         }
         /// <summary>
-        /// Each value is written only when set and appended without escaping, so text containing
-        /// XML markup passes through unchanged.
+        /// Each value is written only when set and is escaped, so text containing
+        /// XML special characters stays text.
         /// </summary>
         public override void Write_XML(StringBuilder xml_out)
         {
             xml_out.AppendLine("<adv:AX_Erfassung_DGM>");
             if (this.description != null)
             {
-                xml_out.AppendLine("\t<adv:description>" + this.description + "</adv:description>");
+                xml_out.AppendLine("\t<adv:description>" + System.Security.SecurityElement.Escape(this.description) + "</adv:description>");
             }
             if (this.identifikation != null)
             {
-                xml_out.AppendLine("\t<adv:identifikation>" + this.identifikation + "</adv:identifikation>");
+                xml_out.AppendLine("\t<adv:identifikation>" + System.Security.SecurityElement.Escape(this.identifikation) + "</adv:identifikation>");
             }
             xml_out.AppendLine("</adv:AX_Erfassung_DGM>");
         }
