@@ -87,10 +87,10 @@ namespace PelroTro.FenteNor
                 art.Write_XML(xml_out);
 
             if ((object)name != null)
-                xml_out.AppendLine("\t<adv:name>" + name + "</adv:name>");
+                xml_out.AppendLine("\t<adv:name>" + System.Security.SecurityElement.Escape(name) + "</adv:name>");
 
             if ((object)bezeichnung != null)
-                xml_out.AppendLine("\t<adv:bezeichnung>" + bezeichnung + "</adv:bezeichnung>");
+                xml_out.AppendLine("\t<adv:bezeichnung>" + System.Security.SecurityElement.Escape(bezeichnung) + "</adv:bezeichnung>");
 
 
             xml_out.AppendLine("</adv:AX_Gewaessermerkmal>");
