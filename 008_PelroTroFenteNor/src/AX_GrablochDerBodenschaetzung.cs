@@ -217,9 +217,9 @@ namespace PelroTro.FenteNor
                 case "WE1_TEXT":
                     //L Text / String<->Zahlenattribut, wie abgefragt
                     ret.Signatur = "4119";
-                    // Accesses bodenzahlOderGruenlandgrundzahl with no null check, so it requires
-                    // that element to have been read.
-                    ret.Schriftinhalt = bodenzahlOderGruenlandgrundzahl.Text;
+                    // Leaves the text unset when bodenzahlOderGruenlandgrundzahl was not read.
+                    if ((object)bodenzahlOderGruenlandgrundzahl != null)
+                        ret.Schriftinhalt = bodenzahlOderGruenlandgrundzahl.Text;
                     break;
                 default:
                     break;
