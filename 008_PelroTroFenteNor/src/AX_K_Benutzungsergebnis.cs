@@ -46,12 +46,14 @@ namespace PelroTro.FenteNor
         }
 
         /// <summary>
-        /// This constructor does not chain to this(), so empfaenger stays null unless the input
-        /// contains an empfaenger element. EmpfängerDirekt then throws NullReferenceException.
+        /// This constructor does not chain to this(), so it creates the default receiver itself.
+        /// An empfaenger element in the input replaces it.
         /// </summary>
         public AX_K_Benutzungsergebnis(XmlReader xmlR, string KurzBezeichnung)
             : base(xmlR, KurzBezeichnung)
         {
+            empfaenger = new AA_Empfaenger("EMP");
+            empfaenger.xmlBezeichnung = "empfaenger";
             this.ReadXmlNodes("AX_K_Benutzungsergebnis", xmlR);
         }
 
@@ -107,7 +109,7 @@ namespace PelroTro.FenteNor
                     xml_out.AppendLine(folgeverarbeitung);
                     xml_out.AppendLine(tabs + "\t\t</adv:folgeverarbeitung>");
                 }
-            // This null check matters for instances read from XML that have no empfaenger element.
+            // This null check guards against a receiver that is missing.
             if (empfaenger != null)
                 empfaenger.Write_XML(xml_out, tabs + "\t\t");
 
