@@ -268,8 +268,11 @@ namespace PelroTro.FenteNor
 				{
 					sb.Append(akademischerGrad.ToString() + " ");
 				}
-				// Unlike the other name parts, this one is used without a null check.
-				sb.Append(nachnameOderFirma.ToString());
+				// Like the other name parts, this one is left out when it is absent.
+				if(nachnameOderFirma != null)
+				{
+					sb.Append(nachnameOderFirma.ToString());
+				}
 				if(vorname != null)
 				{
 					sb.Append(", " + vorname.ToString());
