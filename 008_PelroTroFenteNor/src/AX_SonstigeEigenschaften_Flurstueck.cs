@@ -1,5 +1,6 @@
 using System.Xml;
 using System.Text;
+using System.Security;
 using PelroTro.FenteNor;
 
 namespace PelroTro.FenteNor
@@ -106,8 +107,8 @@ namespace PelroTro.FenteNor
         } // ToString
 
         /// <summary>
-        /// Writes the fields as XML without escaping, so a value that holds "&lt;" or "&amp;"
-        /// produces malformed output. A null field is left out entirely, while an empty string
+        /// Writes the fields as XML with their values escaped, so a value that holds "&lt;" or "&amp;"
+        /// still produces well-formed output. A null field is left out entirely, while an empty string
         /// still writes an empty element. The fields are written in the fixed order in which they
         /// are declared.
         /// </summary>
@@ -115,22 +116,22 @@ namespace PelroTro.FenteNor
 
             xml_out.AppendLine("<AX_SonstigeEigenschaften_Flurstueck>");
             if (kennungSchluessel != null) {
-                xml_out.AppendLine("\t<kennungSchluessel>" + kennungSchluessel + "</kennungSchluessel>");
+                xml_out.AppendLine("\t<kennungSchluessel>" + SecurityElement.Escape(kennungSchluessel) + "</kennungSchluessel>");
             }
             if (flaecheDesAbschnitts != null) {
-                xml_out.AppendLine("\t<flaecheDesAbschnitts>" + flaecheDesAbschnitts + "</flaecheDesAbschnitts>");
+                xml_out.AppendLine("\t<flaecheDesAbschnitts>" + SecurityElement.Escape(flaecheDesAbschnitts) + "</flaecheDesAbschnitts>");
             }
             if (angabenZumAbschnittFlurstueck != null) {
-                xml_out.AppendLine("\t<angabenZumAbschnittFlurstueck>" + angabenZumAbschnittFlurstueck + "</angabenZumAbschnittFlurstueck>");
+                xml_out.AppendLine("\t<angabenZumAbschnittFlurstueck>" + SecurityElement.Escape(angabenZumAbschnittFlurstueck) + "</angabenZumAbschnittFlurstueck>");
             }
             if (angabenZumAbschnittStelle != null) {
-                xml_out.AppendLine("\t<angabenZumAbschnittStelle>" + angabenZumAbschnittStelle + "</angabenZumAbschnittStelle>");
+                xml_out.AppendLine("\t<angabenZumAbschnittStelle>" + SecurityElement.Escape(angabenZumAbschnittStelle) + "</angabenZumAbschnittStelle>");
             }
             if (angabenZumAbschnittNummerAktenzeichen != null) {
-                xml_out.AppendLine("\t<angabenZumAbschnittNummerAktenzeichen>" + angabenZumAbschnittNummerAktenzeichen + "</angabenZumAbschnittNummerAktenzeichen>");
+                xml_out.AppendLine("\t<angabenZumAbschnittNummerAktenzeichen>" + SecurityElement.Escape(angabenZumAbschnittNummerAktenzeichen) + "</angabenZumAbschnittNummerAktenzeichen>");
             }
             if (angabenZumAbschnittBemerkung != null) {
-                xml_out.AppendLine("\t<angabenZumAbschnittBemerkung>" + angabenZumAbschnittBemerkung + "</angabenZumAbschnittBemerkung>");
+                xml_out.AppendLine("\t<angabenZumAbschnittBemerkung>" + SecurityElement.Escape(angabenZumAbschnittBemerkung) + "</angabenZumAbschnittBemerkung>");
             }
             xml_out.AppendLine("</AX_SonstigeEigenschaften_Flurstueck>");
         } // Write_XML
