@@ -128,7 +128,7 @@ namespace PelroTro.FenteNor
                     funktion = new AX_Funktion_Bauwerk(xmlNN, "FKT");
                     break;
                 case "bezeichnung":
-                    // The text is stored as read and written back unescaped in Write_XML.
+                    // The text is stored as read and written back escaped in Write_XML.
                     bezeichnung = xmlNN.InnerText;
                     break;
                 default:
@@ -179,7 +179,7 @@ namespace PelroTro.FenteNor
             if (funktion != null)
             { this.funktion.Write_XML(xml_out); }
             if (bezeichnung != null)
-            { xml_out.AppendLine("\t<adv:bezeichnung>" + this.bezeichnung + "</adv:bezeichnung>"); }
+            { xml_out.AppendLine("\t<adv:bezeichnung>" + System.Security.SecurityElement.Escape(this.bezeichnung) + "</adv:bezeichnung>"); }
             this.gehoertZu.Write_XML(xml_out);
             this.gehoertZuBauwerk.Write_XML(xml_out);
             xml_out.AppendLine("</adv:AX_SonstigesBauwerkOderSonstigeEinrichtung>");
