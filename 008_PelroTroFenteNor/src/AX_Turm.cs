@@ -81,8 +81,8 @@ namespace PelroTro.FenteNor
 			}
 			else if (LocalNameOfNode == "objekthoehe")
 			{
-				// objekthoehe is not added to _AlleAttribute, unlike the other attributes.
 				this.objekthoehe = new FM_NAS_IntegerAttribut(xmlNN,"HHO");
+				this._AlleAttribute.Add((IFM_NAS_AttributBase) this.objekthoehe);
 			}
 			else if (LocalNameOfNode == "name")
 			{
