@@ -108,7 +108,7 @@ namespace PelroTro.FenteNor
                 bewuchs.Write_XML(xml_out);
 
             if ((object)name != null)
-                xml_out.AppendLine("\t<adv:name>" + name + "</adv:name>");
+                xml_out.AppendLine("\t<adv:name>" + System.Security.SecurityElement.Escape(name) + "</adv:name>");
 
             if ((object)zustand != null)
                 zustand.Write_XML(xml_out);
@@ -299,6 +299,9 @@ namespace PelroTro.FenteNor
                             break;
                         case "1023":
                             ret.Signatur = "3462";
+                            break;
+                        case "1050":
+                            ret.Signatur = "3470";
                             break;
                         case "1100":
                             ret.Signatur = "3601";
