@@ -114,7 +114,7 @@ namespace PelroTro.FenteNor
             }
             if (name != null)
             {
-                xml_out.AppendLine("\t<adv:name>" + name + "</adv:name>");
+                xml_out.AppendLine("\t<adv:name>" + System.Security.SecurityElement.Escape(name) + "</adv:name>");
             }
             if (markierung != null)
             {
@@ -122,7 +122,7 @@ namespace PelroTro.FenteNor
             }
             if (bezeichnung != null)
             {
-                xml_out.AppendLine("\t<adv:bezeichnung>" + bezeichnung + "</adv:bezeichnung>");
+                xml_out.AppendLine("\t<adv:bezeichnung>" + System.Security.SecurityElement.Escape(bezeichnung) + "</adv:bezeichnung>");
             }
 
             xml_out.AppendLine("</adv:AX_WegPfadSteig>");
