@@ -31,6 +31,7 @@ namespace PelroTro.FenteNor
 				if (dientZurDarstellungVon.GetLPOSignatur(LPO.art).IstSignatur)
 				{
 					Signatur = dientZurDarstellungVon.GetLPOSignatur(LPO.art).Signatur;
+					ret = true;
 				}
 				else
 				{
