@@ -101,6 +101,7 @@ namespace PelroTro.FenteNor
 		private void TestAndRemove(string Key) {
 		    // Removing an id that is not present is not an error.
 		    if (ContainsKey(Key)) {
+		        UnsortierteFeatureListe.Remove(this[Key]);
 		        Remove(Key);
 		    }
 		}
