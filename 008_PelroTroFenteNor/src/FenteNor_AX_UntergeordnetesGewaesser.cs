@@ -186,8 +186,8 @@ namespace PelroTro.FenteNor
             // Changing the order of these blocks changes the element order in the written XML.
             if (this.name != null)
             {
-                // The name text is inserted into the XML string exactly as it is stored.
-                xml_out.AppendLine("\t<adv:name>" + name + "</adv:name>");
+                // The name text is inserted into the XML string with XML special characters escaped.
+                xml_out.AppendLine("\t<adv:name>" + System.Security.SecurityElement.Escape(name) + "</adv:name>");
             }
             if (funktion != null)
             {
