@@ -91,7 +91,7 @@ namespace PelroTro.FenteNor
 			get
 			{
 				string ret=base.LayerRing;
-				if(art!=null){ret+="_"+art.Schlüssel+"_"+art.BeschreibungFürLayername; }
+				if(art!=null && art.Schlüssel!="    "){ret+="_"+art.Schlüssel+"_"+art.BeschreibungFürLayername; }
 				if(oberflaechenmaterial.Schlüssel!="    "){ret+="_"+oberflaechenmaterial.Schlüssel+"_"+oberflaechenmaterial.BeschreibungFürLayername; }
 				if(zustand.Schlüssel!="    "){ret+="_"+zustand.Schlüssel+"_"+zustand.BeschreibungFürLayername; }
 				return ret;
