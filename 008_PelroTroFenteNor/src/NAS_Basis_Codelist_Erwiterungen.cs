@@ -186,10 +186,8 @@ namespace PelroTro.FenteNor {
             {
                 ptoSig.Signatur = "4148";
                 // Only the four listed crop codes pick a symbol here; any other code keeps the
-                // default 4148 set just above. The switch reads kulturart without a null check,
-                // unlike the parts that build the label text, so this branch needs a parsed
-                // kulturart.
-                switch (this.kulturart.Schlüssel)
+                // default 4148 set just above, and so does a missing kulturart.
+                switch (this.kulturart != null ? this.kulturart.Schlüssel : null)
                 {
                     case "1000": ptoSig.Signatur = "4148"; break;//Ackerland(A);
                     case "2000": ptoSig.Signatur = "4148"; break;//Acker-Grünland(AGr);
