@@ -96,7 +96,7 @@ namespace PelroTro.FM_NAS_HelperClasses
                 {
                     if (_ListeDerEigentümer[Eigentümer.NamensNummerSort].SortierbarerName != Eigentümer.SortierbarerName)
                     {
-                        Console.WriteLine("PELROTRO.FM_NAS_HELPERCLASSES.BUCHUNGSBLATT.ADD NamensNr: "+Eigentümer.NamensNummer +"\r\n Bestehend: "+ _ListeDerEigentümer[Eigentümer.NamensNummer].SortierbarerName+"\r\n Neu      : "+Eigentümer.SortierbarerName);
+                        Console.WriteLine("PELROTRO.FM_NAS_HELPERCLASSES.BUCHUNGSBLATT.ADD NamensNr: "+Eigentümer.NamensNummer +"\r\n Bestehend: "+ _ListeDerEigentümer[Eigentümer.NamensNummerSort].SortierbarerName+"\r\n Neu      : "+Eigentümer.SortierbarerName);
                     }
 
                 }
