@@ -135,6 +135,7 @@ namespace PelroTro.FenteNor
 
             PunktdateiEnabled                       = true;
             FlurstückeEnabled                       = true;
+            EigentümerEnabled                       = true;
 
             // Must run after the individual flags above. It overwrites
             // NurPunkteMitKartendarstellungEnabled, MitPunktNummernEnabled,
