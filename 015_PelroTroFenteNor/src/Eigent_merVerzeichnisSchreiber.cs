@@ -215,7 +215,7 @@ namespace PelroTro.FenteNor
 				else
 				{
 					// Same exclusion as above: a failed struct file gets no message here.
-					if(FilterIndex != FilterEigentümerverzeichnisStrukturiert)
+					if(FilterIndex != FilterEigentümerverzeichnisStrukturiert && tw != null)
 						((IMediatorCallBacksToShell)Mediator).ShowMessageBox("Ausgabe", "Die Datei\r\n" + FileName + "\r\nkonnte nicht erzeugt werden.\r\nGrund: " + tw.ErrorMessage);
 				}
 			} // Speicherung erfolgreich
