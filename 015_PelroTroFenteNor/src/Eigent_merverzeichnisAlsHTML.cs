@@ -580,12 +580,8 @@ namespace PelroTro.FenteNor
                     Body.AddElement("h3", "Gehört anteilig zu");
                     ÜberschriftgeschriebeneEnde = true;
                     string kennZ;
-                    int i;
-                    for (i = 0; i <= AnzahlGehoertAnteilig - 1; i++)
+                    foreach (AX_Flurstueck AktFL in FlurstückBeschrieb.gehoertAnteiligZu.Objekte)
                     {
-                        // Every pass of the loop reads .Objekt, not an element by index i, so each
-                        // pass writes the same target.
-                        AX_Flurstueck AktFL = (AX_Flurstueck)FlurstückBeschrieb.gehoertAnteiligZu.Objekt;
                         kennZ = "#" + AktFL.flurstueckskennzeichen.Text;
                         SchreibeVerweiseRaus(kennZ,"Gem. "+AktFL.gemarkung.GemarkungName+" Flur "+AktFL.flurnummer.Text+" Flurst. "+AktFL.flurstuecksnummer.ToString());
                     }
@@ -603,10 +599,8 @@ namespace PelroTro.FenteNor
                     }
                     Body.AddElement("h3", "Bezieht sich auf Flurstück");
                     string kennZ;
-                    int i;
-                    for (i = 0; i <= AnzahlBeziehtSichAuf - 1; i++)
+                    foreach (AX_Flurstueck AktFL in FlurstückBeschrieb.beziehtSichAufFlurstueck.Objekte)
                     {
-                        AX_Flurstueck AktFL = (AX_Flurstueck)FlurstückBeschrieb.beziehtSichAufFlurstueck.Objekt;
                         kennZ = "#" + AktFL.flurstueckskennzeichen.Text;
                         SchreibeVerweiseRaus(kennZ, "Gem. " + AktFL.gemarkung.GemarkungName + " Flur " + AktFL.flurnummer.Text + " Flurst. " + AktFL.flurstuecksnummer.ToString());
                     }
