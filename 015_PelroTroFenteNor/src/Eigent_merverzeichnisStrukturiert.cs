@@ -152,7 +152,7 @@ namespace PelroTro.FenteNor
             
             foreach (var Administrative_Funktion in KatalogEintrag.AdministrativeFunktion.Values)
             {
-                sb.Append(Schlüssel + ";" + Administrative_Funktion.Schlüssel + ";" + Administrative_Funktion.Beschreibung + ";" + Administrative_Funktion.Text);
+                sb.AppendLine(Schlüssel + ";" + Administrative_Funktion.Schlüssel + ";" + Administrative_Funktion.Beschreibung + ";" + Administrative_Funktion.Text);
             }
         }
 
@@ -373,6 +373,7 @@ namespace PelroTro.FenteNor
             catch (Exception e)
             {
                 Console.WriteLine(e.ToString());
+                throw;
             }
             finally
             {
@@ -675,6 +676,7 @@ namespace PelroTro.FenteNor
             catch (Exception e)
             {
                 Console.WriteLine(e.ToString());
+                throw;
             }
             finally
             {
