@@ -81,6 +81,8 @@ using SYBEVAN.Ausgleichung;
 				{
 					SB.Append("    ;");
 					SB.Append("    ;");
+					SB.Append("    ;");
+					SB.Append("    ");
 				}
 				if (MitZweitSystem)
 					WriteZweitSystem();
