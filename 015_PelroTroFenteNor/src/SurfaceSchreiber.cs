@@ -60,20 +60,19 @@ namespace PelroTro.FenteNor
 					// BereiteFlächeVor makes the hatch from OuterLoop as the exterior ring left
 					// it.
 					BearbeiteRing(Ring, _DarstellungPriorität);
-					// ErmittleMitRand makes a layer active, so the boundary written next lands on
-					// that layer. It runs before BereiteFlächeVor, so SigDefFL is still null here
-					// on a first call and the fill-signature border path adds no border.
+					if (MitFläche)
+					{
+						// This switches the active layer to LayerFläche and sets SigDefFL, which
+						// ErmittleMitRand reads next.
+						BereiteFlächeVor();
+					}
+
+					// ErmittleMitRand makes a layer active, so the boundaries written next land on
+					// that layer.
 					bool	MitRand = ErmittleMitRand();
 					if (SollAusgabeRandAlsPolylinie(MitRand))
 					{
 						AusgabeAlsPolylinie();
-					}
-
-					if (MitFläche)
-					{
-						// This switches the active layer to LayerFläche, so inner ring polylines
-						// written after this point go onto the fill layer.
-						BereiteFlächeVor();
 					}
 
 					foreach (gml_interior inter in Surface.patches.PolygonPatch.interior)
@@ -101,13 +100,13 @@ namespace PelroTro.FenteNor
 			catch (BasistoolException e)
 			{
 				// Rethrows with only the type and message, so the original stack trace is lost.
-				// Any other exception is written to the console and swallowed, and the caller sees
-				// no failure.
+				// Any other exception is written to the console and rethrown to the caller.
 				throw new BasistoolException(e.Type, e.Message);
 			}
 			catch (Exception e)
 			{
 				Console.WriteLine(e.ToString());
+				throw;
 			}
 		}
 
@@ -286,13 +285,12 @@ namespace PelroTro.FenteNor
 				}
 
 				// A line signature result overwrites the fill signature result. If the number is
-				// not a line signature, MitRand becomes false even when the fill step returned
-				// true.
+				// not a line signature, the fill step result is kept.
 				if (signaturnummer.IsLinienSignatur)
 				{
 					MitRand = ErzeugeLayerFürLinienzug(LayerRing, signaturnummer);
 				}
-				else
+				else if (!signaturnummer.IsFlächenSignatur)
 				{
 					MitRand = false;
 				}
