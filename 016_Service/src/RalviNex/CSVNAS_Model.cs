@@ -1137,13 +1137,14 @@ namespace RalviNex
         }
 
         /// <summary>
-        /// Public, so the UI can reset the settings. This replaces the Config object but not
+        /// Public, so the UI can reset the settings. This replaces the Config object and
         /// _Config.
         /// </summary>
         public void SetNewConfig()
         {
             Config = new ConfigNASPunktausgabe();
             Config.Initialize();
+            _Config = Config;
         }
 
         /// <summary>
