@@ -85,21 +85,16 @@ public sealed class StreamProviderEnumerator : IEnumerator, IDisposable
 					this.Allowed = true;
 					break;
 				case StreamMode.ZipEntry:
-					// If Open keeps throwing, this loop never ends, because the exception is
-					// logged and the call is retried.
-					while (true)
+					// If Open throws, the exception is logged and passed on to the caller.
+					try
 					{
-						try
-						{
-							this.StreamDescription.Stream = Item.ZipEntry.Entry.Open();
-							this.Allowed = true;
-						}
-						catch (Exception ex)
-						{
-							System.Console.WriteLine(ex.ToString());
-							continue;
-						}
-						break;
+						this.StreamDescription.Stream = Item.ZipEntry.Entry.Open();
+						this.Allowed = true;
+					}
+					catch (Exception ex)
+					{
+						System.Console.WriteLine(ex.ToString());
+						throw;
 					}
 					break;
 				default:
