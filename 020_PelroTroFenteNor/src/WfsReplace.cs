@@ -34,11 +34,11 @@ namespace PelroTro.FenteNor
     {
     }
     /// <summary>
-    /// This constructor bypasses the setter, so neither the id is extended nor FeatureID set.
+    /// This constructor assigns through the setter, so the id is extended and FeatureID set.
     /// </summary>
     public WfsReplace(IAA_Objekt AA_Objekt)
     {
-      _AA_Objekt = AA_Objekt;
+      this.AA_Objekt = AA_Objekt;
     }
     public void Write_XML(StringBuilder xml_out, string tabs)
     {
