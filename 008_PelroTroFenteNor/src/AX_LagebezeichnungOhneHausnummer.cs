@@ -81,7 +81,7 @@ namespace PelroTro.FenteNor
             // the data passes straight into the output.
             xml_out.AppendLine("<adv:AX_" + "LagebezeichnungOhneHausnummer" + " gml:id=\"" + id + "\">");
             base.Write_XML(xml_out);
-            if (zusatzZurLagebezeichnung != null) xml_out.AppendLine("\t<adv:zusatzZurLagebezeichnung>" + zusatzZurLagebezeichnung + "</adv:zusatzZurLagebezeichnung>");
+            if (zusatzZurLagebezeichnung != null) xml_out.AppendLine("\t<adv:zusatzZurLagebezeichnung>" + System.Security.SecurityElement.Escape(zusatzZurLagebezeichnung) + "</adv:zusatzZurLagebezeichnung>");
             if (ortsteil != null) xml_out.AppendLine("\t<adv:ortsteil>" + ortsteil + "</adv:ortsteil>");
 
             // The relations are written even when nothing was read into them, since they are
