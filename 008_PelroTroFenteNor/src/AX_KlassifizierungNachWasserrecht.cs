@@ -88,7 +88,7 @@ namespace PelroTro.FenteNor
             base.Write_XML(xml_out);
             if (artDerFestlegung != null) { artDerFestlegung.Write_XML(xml_out); }
             if (ausfuehrendeStelle != null) { ausfuehrendeStelle.Write_XML(xml_out); }
-            if (bezeichnung != null) { xml_out.AppendLine("	<adv:bezeichnung>" + bezeichnung + "</adv:bezeichnung>"); }
+            if (bezeichnung != null) { xml_out.AppendLine("	<adv:bezeichnung>" + System.Security.SecurityElement.Escape(bezeichnung) + "</adv:bezeichnung>"); }
             if (qualitaetsangaben != null) { qualitaetsangaben.Write_XML(xml_out); }
             xml_out.AppendLine("</adv:AX_KlassifizierungNachWasserrecht>");
         }
