@@ -111,12 +111,14 @@ namespace CsvNachNasErh.Tests
         }
 
         /// <summary>
-        /// LeseNAS below its dialog, then what the model does with what it read.
+        /// LeseNAS below its dialog, then what the model does with what it read. Kopf goes into
+        /// the stock's header, right before its koordinatenangaben.
         /// </summary>
-        private void LeseBestand()
+        private void LeseBestand(string Kopf = "")
         {
             string Datei = Path.Combine(Verzeichnis, "Punkte.xml");
-            File.Copy(Path.Combine(TestContext.CurrentContext.TestDirectory, "Daten", "Punkte.xml"), Datei);
+            File.WriteAllText(Datei, File.ReadAllText(Path.Combine(TestContext.CurrentContext.TestDirectory, "Daten", "Punkte.xml"))
+                .Replace("<koordinatenangaben>", Kopf + "<koordinatenangaben>"));
             LeseNASMitDateien Leser = new LeseNASMitDateien(Modell, new DXFAusgabeOptionen(), Datei);
             Assert.That(Leser.DoIt(), Is.True);
             Rufe("BereiteDieBestandsdateiFürDieAusgabeVor", Leser);
@@ -134,6 +136,19 @@ namespace CsvNachNasErh.Tests
             Assert.That(Abgabe.crsCount, Is.EqualTo(1));
             Assert.That(Abgabe.getCrsByIndex(0), Is.EqualTo("ETRS89_UTM32"));
             Assert.That(File.Exists(Path.Combine(Verzeichnis, "Punkte.log")), Is.True);
+        }
+
+        [Test]
+        public void LeseBestandsdaten_KopfOhneZeilenumbrücheUndOhneEmpfänger()
+        {
+            Modell.ÜbernehmeEingabeDatei(CsvDatei(Zeile("324655669001802", "349677.340", "5530670.355")));
+
+            LeseBestand("<allgemeineAngaben><AX_K_Benutzungsergebnis><benutzungsparameter>07.12.2015</benutzungsparameter>"
+                + "</AX_K_Benutzungsergebnis></allgemeineAngaben><erfolgreich>true</erfolgreich><antragsnummer>A-1</antragsnummer>");
+
+            var Abgabe = (IAX_Bestandsdatenauszug)typeof(CSVNAS_Model).GetField("BestandAbgabe", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Modell);
+            Assert.That(Abgabe.Erfolgreich, Is.True);
+            Assert.That(Abgabe.Antragsnummer, Is.EqualTo("A-1"));
         }
 
         [Test]
