@@ -57,13 +57,30 @@ namespace CsvNachNasErh.Tests
             Assert.That(File.ReadAllText(Path.Combine(Verzeichnis, "Bestand.log")), Does.Contain("Abschlussaktion"));
         }
 
-        [Test]
+        [Test, Timeout(10000)]
         public void DoIt_KaputteDatei_GibtMeldungUndFalse()
         {
+            // A zip whose entry is compressed with bzip2 (method 12), which the runtime cannot open.
+            string Zip = Path.Combine(Verzeichnis, "Bestand.zip");
+            using (ZipArchive Archiv = ZipFile.Open(Zip, ZipArchiveMode.Create))
+                Archiv.CreateEntryFromFile(Bestand, "Bestand.xml", CompressionLevel.NoCompression);
+            // The method stands at offset 8 of the local header (PK 3 4), at 10 of the central one (PK 1 2).
+            byte[] Inhalt = File.ReadAllBytes(Zip);
+            for (int i = 0; i + 10 < Inhalt.Length; i++)
+            {
+                if (Inhalt[i] != 'P' || Inhalt[i + 1] != 'K')
+                    continue;
+                if (Inhalt[i + 2] == 3 && Inhalt[i + 3] == 4)
+                    Inhalt[i + 8] = 12;
+                if (Inhalt[i + 2] == 1 && Inhalt[i + 3] == 2)
+                    Inhalt[i + 10] = 12;
+            }
+            File.WriteAllBytes(Zip, Inhalt);
             File.WriteAllText(Bestand, "<AX_Bestandsdatenauszug><enthaelt>");
 
             Assert.That(new LeseNASMitDateien(Shell, Optionen, Bestand).DoIt(), Is.False);
-            Assert.That(Shell.Meldungen, Has.Exactly(1).Contains("Bestand.xml"));
+            Assert.That(new LeseNASMitDateien(Shell, Optionen, Zip).DoIt(), Is.False);
+            Assert.That(Shell.Meldungen, Has.Exactly(1).Contains("Bestand.xml").And.Exactly(1).Contains("Bestand.zip"));
         }
     }
 }
