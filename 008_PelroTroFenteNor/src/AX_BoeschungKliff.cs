@@ -51,8 +51,8 @@ namespace PelroTro.FenteNor
 
     #region Write_XML
 
-    private static string az() { return "61001"; }
-    private static string ba() { return ""; }
+    private static string GetObjektart() { return "61001"; }
+    private static string GetObjektKurzbezeichnung() { return ""; }
 
     /// <summary>
     /// The condition code is appended to the layer name, for example "&lt;base&gt;_2400". Without a
@@ -116,7 +116,7 @@ namespace PelroTro.FenteNor
     }
     #endregion
 
-    public override string Objektart { get { return az(); } }
-    public override string Objekt_Kurzbezeichnung { get { return ba(); } }
+    public override string Objektart { get { return GetObjektart(); } }
+    public override string Objekt_Kurzbezeichnung { get { return GetObjektKurzbezeichnung(); } }
   }
 }

@@ -90,8 +90,8 @@ namespace PelroTro.FenteNor
 
     #region Write_XML
 
-    private static string ax() { return "73007"; }
-    private static string ay() { return ""; }
+    private static string GetObjektart() { return "73007"; }
+    private static string GetObjektKurzbezeichnung() { return ""; }
 
     public override void Write_XML(StringBuilder xml_out)
     {
@@ -133,7 +133,7 @@ namespace PelroTro.FenteNor
     }
     #endregion
 
-    public override string Objektart { get { return ax(); } }
-    public override string Objekt_Kurzbezeichnung { get { return ay(); } }
+    public override string Objektart { get { return GetObjektart(); } }
+    public override string Objekt_Kurzbezeichnung { get { return GetObjektKurzbezeichnung(); } }
   }
 }

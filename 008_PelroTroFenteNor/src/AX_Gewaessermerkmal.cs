@@ -51,13 +51,13 @@ namespace PelroTro.FenteNor
             }
         }
 
-        private string dd()
+        private string GetObjektart()
         {
             //L bzw "Gewaessermerkmal";
             return "55001";
         }
 
-        private string de()
+        private string GetObjektKurzbezeichnung()
         {
             return "";
         }
@@ -242,7 +242,7 @@ namespace PelroTro.FenteNor
             return ret;
         }
 
-        public override string Objektart { get { return dd(); } }
-        public override string Objekt_Kurzbezeichnung { get { return de(); } }
+        public override string Objektart { get { return GetObjektart(); } }
+        public override string Objekt_Kurzbezeichnung { get { return GetObjektKurzbezeichnung(); } }
     }
 }

@@ -87,13 +87,13 @@ namespace PelroTro.FenteNor
             }
         }
 
-        private string df()
+        private string GetObjektart()
         {
             //L bzw "GrablochDerBodenschaetzung";
             return "72003";
         }
 
-        private string dg()
+        private string GetObjektKurzbezeichnung()
         {
             return "";
         }
@@ -227,8 +227,8 @@ namespace PelroTro.FenteNor
             return ret;
         }
 
-        public override string Objektart { get { return df(); } }
-        public override string Objekt_Kurzbezeichnung { get { return dg(); } }
+        public override string Objektart { get { return GetObjektart(); } }
+        public override string Objekt_Kurzbezeichnung { get { return GetObjektKurzbezeichnung(); } }
 
     }
 }

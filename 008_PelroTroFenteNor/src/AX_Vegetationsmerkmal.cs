@@ -59,13 +59,13 @@ namespace PelroTro.FenteNor
             }
         }
 
-        private string db()
+        private string GetObjektart()
         {
             //L bzw "Vegetationsmerkmal";
             return "54001";
         }
 
-        private string dc()
+        private string GetObjektKurzbezeichnung()
         {
             return "";
         }
@@ -411,7 +411,7 @@ namespace PelroTro.FenteNor
 
             return ret;
         }
-        public override string Objektart { get { return db(); } }
-        public override string Objekt_Kurzbezeichnung { get { return dc(); } }
+        public override string Objektart { get { return GetObjektart(); } }
+        public override string Objekt_Kurzbezeichnung { get { return GetObjektKurzbezeichnung(); } }
     }
 }
