@@ -11,7 +11,7 @@ namespace PelroTro.FenteNor
     /// GML text. Namespace declarations on the input element are not kept, so the output start tag
     /// carries only interpolation.
     /// </summary>
-    public sealed class gml_PolygonPatch : ZenbeVio
+    public sealed class gml_PolygonPatch : gml_Baustein
     {
         public string interpolation { get; set; }
         public gml_exterior exterior;

@@ -8,7 +8,7 @@ namespace PelroTro.FenteNor
     /// <summary>
     /// A ring built from curve members, which are written back in the order they were read.
     /// </summary>
-    public class gml_Ring : ZenbeVio
+    public class gml_Ring : gml_Baustein
     {
         public List<gml_curveMember> curveMembers;
 

@@ -10,7 +10,7 @@ namespace PelroTro.FenteNor
     /// Ordered list of curve segments. Input order is kept on output, which matters because each
     /// segment starts where the previous one ends.
     /// </summary>
-    public class gml_Segments : ZenbeVio
+    public class gml_Segments : gml_Baustein
     {
         #region Felder und Konstruktoren_Constructoren + Initialize
 

@@ -11,7 +11,7 @@ namespace PelroTro.FenteNor
     /// Wraps exactly one PolygonPatch under either a patches or a polygonPatches element, and
     /// writes it back under the name it was read with.
     /// </summary>
-    public class gml_patches : ZenbeVio
+    public class gml_patches : gml_Baustein
     {
         public gml_PolygonPatch PolygonPatch;
 

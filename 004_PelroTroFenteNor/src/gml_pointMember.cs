@@ -9,7 +9,7 @@ namespace PelroTro.FenteNor
     /// <summary>
     /// Collects every Point of a pointMember element in input order and writes all of them back.
     /// </summary>
-    public class gml_pointMember : ZenbeVio
+    public class gml_pointMember : gml_Baustein
     {
         public List<gml_point> points;
 

@@ -5,7 +5,7 @@ namespace PelroTro.NAS_Interfaces
     /// <summary>
     /// Gemeinsame Basis der gml-Bausteine ohne eigene id (Ring, Segmente, Patches, pointMember).
     /// </summary>
-    public abstract class ZenbeVio : FM_AA_XmlBase
+    public abstract class gml_Baustein : FM_AA_XmlBase
     {
     }
 }
