@@ -1,10 +1,5 @@
 using System;
 
-public static partial class Functions
-{
-}
-
-
 public sealed class SYBEVAN_CsvNachNasErhMessages
 {
     public static string AuswahlCsvDatei;

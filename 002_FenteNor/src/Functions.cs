@@ -1,7 +1,0 @@
-using System.Drawing.Printing;
-using System.Windows.Forms;
-
-public static partial class Functions
-{
-
-}

@@ -1,6 +1,0 @@
-/// <summary>
-/// Functions is an empty static class.
-/// </summary>
-public static partial class Functions
-{
-}

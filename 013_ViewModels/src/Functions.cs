@@ -1,4 +1,0 @@
-using ViewModels;
-public static partial class Functions
-{
-}
