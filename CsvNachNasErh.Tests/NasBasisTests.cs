@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Text;
 using NUnit.Framework;
 using PelroTro.FenteNor;
 
@@ -32,6 +33,19 @@ namespace CsvNachNasErh.Tests
             Assert.That(Qualitaet.GST, Is.EqualTo("2100"));
             Assert.That(Qualitaet.VWL, Is.EqualTo("1100"));
             Assert.That(Meldungen, Has.Exactly(1).Contains("unbekannt"));
+        }
+
+        [Test]
+        public void AddPoint_AnEinerPositionOhnePunkt_WirdGeschrieben()
+        {
+            adv_Position Position = new adv_Position(gml_PositionType.Surface);
+            StringBuilder Xml = new StringBuilder();
+
+            Position.AddPoint(349677.34, 5530670.355);
+            Position.Write_XML(Xml);
+
+            Assert.That(Xml.ToString(), Does.Contain("<gml:pos>349677.340 5530670.355</gml:pos>"));
+            Assert.That(Position.BoundingBox.LowerLeftCorner.Rechts, Is.EqualTo(349677.34));
         }
     }
 }

@@ -373,8 +373,8 @@ namespace PelroTro.FenteNor
         #endregion crs Koordinatenreferenzsystem
 
         /// <summary>
-        /// Writes the field directly and so never sets IsPoint; a newly created point is not seen
-        /// by BoundingBox, crs or Write_XML until IsPoint is set.
+        /// Creates the point or moves the existing one, and sets IsPoint, so BoundingBox, crs and
+        /// Write_XML see it.
         /// </summary>
         public virtual void AddPoint(double Rechts, double Hoch)
         {
@@ -387,7 +387,7 @@ namespace PelroTro.FenteNor
                 _Point.Rechts = Rechts;
                 _Point.Hoch = Hoch;
             }
-           
+            IsPoint = true;
         }
 
         public override void Write_XML(StringBuilder xml_out)
