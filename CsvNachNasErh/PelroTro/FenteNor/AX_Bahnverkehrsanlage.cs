@@ -171,7 +171,7 @@ namespace PelroTro.FenteNor
                         else if (BTK == "1201")
                             R.Signatur = "3554";
                         else if (BTK == "1202")
-                            R.Signatur = "3528";
+                            R.Signatur = "3328";
                         else R.Signatur = Objektart + "_" + BFK + "_" + BTK;
                     }
                 }

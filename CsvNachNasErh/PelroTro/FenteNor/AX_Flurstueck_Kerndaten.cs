@@ -296,6 +296,12 @@ namespace PelroTro.FenteNor
             {
                 _rechtsbehelfsverfahren.Write_XML(xml_out);
             }
+            if (this.objektkoordinaten != null)
+            {
+                xml_out.AppendLine("\t<objektkoordinaten>");
+                objektkoordinaten.Write_XML(xml_out, "\t\t");
+                xml_out.AppendLine("\t</objektkoordinaten>");
+            }
             // The list is null when no sonstigeEigenschaften was read, so the check avoids a null
             // reference. Entries are written in the order they were read.
             if (sonstigeEigenschaften != null)

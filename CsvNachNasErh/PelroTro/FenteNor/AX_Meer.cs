@@ -130,9 +130,20 @@ namespace PelroTro.FenteNor
 		{
 			xml_out.AppendLine("<adv:AX_Meer gml:id=\"" + this.id + "\">");
 
-			// Only the base part is written; funktion, name, bezeichnung and tidemerkmal are not
-			// written back out.
 			base.Write_XML(xml_out);
+
+			if ( this.funktion != null ) {
+				this.funktion.Write_XML(xml_out);
+			}
+			if ( this.name != null ) {
+				this.name.Write_XML(xml_out);
+			}
+			if ( this.bezeichnung != null ) {
+				xml_out.AppendLine("\t<adv:bezeichnung>" + System.Security.SecurityElement.Escape(this.bezeichnung) + "</adv:bezeichnung>");
+			}
+			if ( this.tidemerkmal != null ) {
+				this.tidemerkmal.Write_XML(xml_out);
+			}
 
 			xml_out.AppendLine("</adv:AX_Meer>");
 		}

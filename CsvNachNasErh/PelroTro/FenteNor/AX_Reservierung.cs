@@ -87,8 +87,7 @@ namespace PelroTro.FenteNor
 
         private string getObjektart()
         {
-            // The same type key is returned by AX_KommunalesGebiet.
-            return "75003";
+            return "16001";
         }
 
         private string getObjekt_Kurzbezeichnung()
